@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+
+
+using System.Runtime.Serialization;
+
+using System.ServiceModel;
+
+using System.ServiceModel.Activation;
+
+
+
+using HttpMultipartParserLibNx;
+
+using System.ServiceModel.Description;
+
+using System.ServiceModel.Web;
+
+using System.Web;
+
+
+
+
+
+
+using ConfigNxLib;
+
+using StructNxLib;
+
+using LoggerLibNx;
+
+using CommonLibNx;
+
+
+using Struct_Master;
+
+
+namespace BinaryOptionsAPI
+{
+    [DataContract]
+
+    public class SYMBOL_CURRENCY_ALL
+    {
+
+        [DataMember]
+
+        public string ERR_MSG;
+
+
+        [DataMember]
+
+        public List<string> lstString;
+
+    }
+}

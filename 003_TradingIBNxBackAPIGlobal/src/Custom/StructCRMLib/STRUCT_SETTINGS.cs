@@ -1,0 +1,21 @@
+using System.Runtime.Serialization;
+using STRUCT_MASTER;
+
+namespace StructCRMLib
+{
+	// ICRM/TC_BROKER_INFO
+	[DataContractAttribute]
+	public class TC_BROKER_INFO
+	{
+		[DataMember]
+		public string Brokr;
+		[DataMember]
+		public string Support_Email;
+		[DataMember]
+		public string Sales_Email;
+		[DataMember]
+		public string Support_Phone;
+		[DataMember]
+		public string Sales_Phone;
+	}
+}
