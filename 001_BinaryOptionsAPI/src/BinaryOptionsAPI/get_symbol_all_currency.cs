@@ -9,7 +9,6 @@ using System.ServiceModel.Activation;
 
 
 
-using HttpMultipartParserLibNx;
 
 using System.ServiceModel.Description;
 
@@ -26,12 +25,11 @@ using ConfigNxLib;
 
 using StructNxLib;
 
-using LoggerLibNx;
-
-using CommonLibNx;
+using LoggerNxLib;
 
 
-using Struct_Master;
+
+using STRUCT_MASTER;
 
 
 namespace BinaryOptionsAPI

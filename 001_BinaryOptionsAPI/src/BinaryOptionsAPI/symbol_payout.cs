@@ -6,7 +6,6 @@ using System.ServiceModel.Activation;
 
 
 
-using HttpMultipartParserLibNx;
 
 using System.ServiceModel.Description;
 
@@ -23,12 +22,11 @@ using ConfigNxLib;
 
 using StructNxLib;
 
-using LoggerLibNx;
-
-using CommonLibNx;
+using LoggerNxLib;
 
 
-using Struct_Master;
+
+using STRUCT_MASTER;
 
 
 namespace BinaryOptionsAPI

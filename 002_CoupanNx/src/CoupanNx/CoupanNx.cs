@@ -138,6 +138,7 @@ namespace CoupanNx
                             String sCoupan = oCoupanAdd.Coupan.Coupan.ToUpper();
                             if (!ht_Coupan.Contains(sCoupan))
                                 ht_Coupan.Add(sCoupan, oGet1);
+                            RefreshCoupan(ID);
                         }
                         oRet.Result = true;
                         oRet.MSG_USER = "Coupan Added Sucecssfully ";
@@ -164,6 +165,7 @@ namespace CoupanNx
                         command.Parameters.Add("@Comment", oCoupanAdd.Coupan.Comment);
 
                         SqlDataReader oReader = command.ExecuteReader();
+                        RefreshCoupan(oCoupanAdd.CoupanID);
                         oRet.Result = true;
                         oRet.MSG_USER = "Coupan Updated Sucecssfully ";
                     }
@@ -253,6 +255,7 @@ namespace CoupanNx
                     {
                         command.Parameters.Add("@BonusID", oGet.Reserve1);
                         command.ExecuteNonQuery();
+                        RefreshCoupan(oGet.Reserve1);
                         oRet.Result = true;
                         oRet.MSG_USER = "Coupan Deleted successfully ";
                     }
@@ -335,6 +338,24 @@ namespace CoupanNx
                 oLogMsg.logMsg("APPLIED_COUPAN " + Excp.Message.ToString(), LogItemSeverity.ERROR);
             }
             return oRet;
+        }
+
+        // Keeps both caches in step with the table after a coupon is added, edited or deleted
+        private void RefreshCoupan(int CoupanID)
+        {
+            COUPANx_GET oOld = (COUPANx_GET)ht_CoupanID[CoupanID];
+            if (oOld != null)
+            {
+                ht_Coupan.Remove(oOld.Coupan.Coupan.ToUpper());
+                ht_CoupanID.Remove(CoupanID);
+            }
+            CPUx_PARAM oGet = new CPUx_PARAM();
+            oGet.Reserve1 = CoupanID;
+            foreach (COUPANx_GET oNew in GET_TRN_COUPAN(oGet))
+            {
+                ht_Coupan[oNew.Coupan.Coupan.ToUpper()] = oNew;
+                ht_CoupanID[oNew.CoupanID] = oNew;
+            }
         }
 
         public COUPANx_GET GET_TRN_COUPAN_INFO(CPUx_PARAM oGet)

@@ -32,6 +32,7 @@ namespace BinaryOptionsAPI
             {
 
                 oConfigObj = new ConfigNxLib.ConfigNxLib("C:\\Melririo\\Services\\syteza\\Configuration\\Config.INI");
+                oLogMsg = new LoggerNxLib.LoggerNxLib(oConfigObj.oLogger, oConfigObj.oDBConfig, "BinaryOptionsALL");
 
                 oTraderSoon = new Tradersoom.Tradersoom(oConfigObj.oLogger, oConfigObj.oDBConfig, oConfigObj.oMT_DLL_Path);
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using StructNxLib;
-using Struct_Master;
+using STRUCT_MASTER;
 
 
 namespace StructCRMLib

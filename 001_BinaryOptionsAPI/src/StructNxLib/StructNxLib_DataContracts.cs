@@ -1,0 +1,274 @@
+using System.Runtime.Serialization;
+
+namespace StructNxLib
+{
+    [DataContract]
+    public class CLOSED_ALL
+    {
+    }
+
+    [DataContract]
+    public class CMT_ACCOUNT_INFO
+    {
+    }
+
+    [DataContract]
+    public class CMT_ADM_ACT_TYPE
+    {
+    }
+
+    [DataContract]
+    public class CMT_ADM_ACT_TYPE_INFO
+    {
+    }
+
+    [DataContract]
+    public class CMT_ADM_LMT
+    {
+    }
+
+    [DataContract]
+    public class CMT_ADM_PARAM_FILTER
+    {
+    }
+
+    [DataContract]
+    public class CMT_ADM_USER_TRANS_ALL
+    {
+    }
+
+    [DataContract]
+    public class CMT_FILTER_LEDGER
+    {
+    }
+
+    [DataContract]
+    public class CMT_MERCHANT_INFO_REQ
+    {
+    }
+
+    [DataContract]
+    public class CMT_OPEN_ACCOUNT
+    {
+    }
+
+    [DataContract]
+    public class CMT_PARAM_INFO
+    {
+    }
+
+    [DataContract]
+    public class CMT_PARAM_USER_STATUS
+    {
+    }
+
+    [DataContract]
+    public class CMT_TRANS_REQ
+    {
+    }
+
+    [DataContract]
+    public class CMT_TRANS_RESP
+    {
+    }
+
+    [DataContract]
+    public class CMT_USER_ACCOUNT_INFO
+    {
+    }
+
+    [DataContract]
+    public class CMT_USER_LEDGER_ADM_ALL
+    {
+    }
+
+    [DataContract]
+    public class CMT_USER_LEDGER_ALL
+    {
+    }
+
+    [DataContract]
+    public class CMT_USER_RISK_LMT
+    {
+    }
+
+    [DataContract]
+    public class CMT_USER_TRANS
+    {
+    }
+
+    [DataContract]
+    public class DEPT_TRANS_RECEIPT_ADD
+    {
+    }
+
+    [DataContract]
+    public class FILTER_INFO
+    {
+    }
+
+    [DataContract]
+    public class KYC_BANK_INFO
+    {
+    }
+
+    [DataContract]
+    public class KYC_DOC
+    {
+    }
+
+    [DataContract]
+    public class KYC_DOC_INFO
+    {
+    }
+
+    [DataContract]
+    public class KYC_INFO
+    {
+    }
+
+    [DataContract]
+    public class MQ_ACCOUNT_INFO
+    {
+    }
+
+    [DataContract]
+    public class MQ_ADM_OHLC
+    {
+    }
+
+    [DataContract]
+    public class MQ_ADM_POD_PARAM
+    {
+    }
+
+    [DataContract]
+    public class MQ_ADM_TICK
+    {
+    }
+
+    [DataContract]
+    public class MQ_MGR_CLOSED_POS_BY_USERID
+    {
+    }
+
+    [DataContract]
+    public class MQ_MGR_DATA_REQ_BY_ID_MID
+    {
+    }
+
+    [DataContract]
+    public class MQ_ROUTING_GET
+    {
+    }
+
+    [DataContract]
+    public class MT_MANAGER_INFO
+    {
+    }
+
+    [DataContract]
+    public class MT_USERS
+    {
+    }
+
+    [DataContract]
+    public class MT_USER_CREDENTIALS
+    {
+    }
+
+    [DataContract]
+    public class MXGNx_INFO
+    {
+    }
+
+    [DataContract]
+    public class MXGNx_INFO_ALL
+    {
+    }
+
+    [DataContract]
+    public class MXGNx_IN_PARAM
+    {
+    }
+
+    [DataContract]
+    public class OPENED_ALL
+    {
+    }
+
+    [DataContract]
+    public class PG_MRCT_CONFIG
+    {
+    }
+
+    [DataContract]
+    public class TDK_GENERATE_OTP
+    {
+    }
+
+    [DataContract]
+    public class TDK_VALIDATE_OTP
+    {
+    }
+
+    [DataContract]
+    public class TIMESTAMP_INFO
+    {
+    }
+
+    [DataContract]
+    public class TKTNx_CLNT_ALL
+    {
+    }
+
+    [DataContract]
+    public class TKTNx_CLNT_MESSAGE_ALL
+    {
+    }
+
+    [DataContract]
+    public class TKTNx_MESSAGE
+    {
+    }
+
+    [DataContract]
+    public class TKTNx_MESSAGE_ALL
+    {
+    }
+
+    [DataContract]
+    public class TKTNx_PARAM
+    {
+    }
+
+    [DataContract]
+    public class TKTNx_RAISE_TKT
+    {
+    }
+
+    [DataContract]
+    public class TRANS_RECEIPT
+    {
+    }
+
+    [DataContract]
+    public class TRX_PARTNER_ADD
+    {
+    }
+
+    [DataContract]
+    public class USER_ADDR
+    {
+    }
+
+    [DataContract]
+    public class USER_CONTACT
+    {
+    }
+
+    [DataContract]
+    public class WLT_FILTER_INFO
+    {
+    }
+}
