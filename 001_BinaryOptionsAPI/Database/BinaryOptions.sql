@@ -50,3 +50,85 @@ CREATE TABLE tbl_Mailer_SMTP (
     [EnableSSL] INT,
     [CreatedOn] DATETIME
 );
+
+-- Back office: departments, executives, bonus rules, packages, partners
+CREATE TABLE tbl_Exec_Dept (
+    [DeptID] INTEGER PRIMARY KEY,
+    [Dept] NVARCHAR(100),
+    [Status] INT,
+    [CreatedBy] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Exec_SubDept (
+    [SubDeptID] INTEGER PRIMARY KEY,
+    [DeptID] INT,
+    [SubDept] NVARCHAR(100),
+    [Permit] NVARCHAR(2000),
+    [CreatedBy] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Executive (
+    [ExecID] INTEGER PRIMARY KEY,
+    [Name] NVARCHAR(100),
+    [Email] NVARCHAR(100),
+    [Code] NVARCHAR(50),
+    [Password] NVARCHAR(100),
+    [RoleType] INT,
+    [DeptID] INT,
+    [SubDeptID] INT,
+    [Permit] NVARCHAR(2000),
+    [CreatedBy] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Exec_Role_Permit (
+    [RoleType] INT,
+    [Permit] NVARCHAR(2000)
+);
+
+CREATE TABLE tbl_Rule_Bonus (
+    [BonusID] INTEGER PRIMARY KEY,
+    [Name] NVARCHAR(100),
+    [MinVal] FLOAT,
+    [MaxVal] FLOAT,
+    [Type] INT,
+    [Amount] FLOAT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Account_Pkg (
+    [PkgID] INTEGER PRIMARY KEY,
+    [Pkg] NVARCHAR(100),
+    [BonusPlan] INT,
+    [AccountType] INT,
+    [MinVal] FLOAT,
+    [MaxVal] FLOAT,
+    [Manager] INT,
+    [Leverage] INT,
+    [Rule_Dept] INT,
+    [Rule_WDraw] INT,
+    [MaxAllow] INT,
+    [MTGroup] NVARCHAR(100),
+    [CreatedBy] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Partner (
+    [PartnerId] INTEGER PRIMARY KEY,
+    [Name] NVARCHAR(100),
+    [Email] NVARCHAR(100),
+    [Phone] NVARCHAR(50),
+    [Partner_Code] NVARCHAR(50),
+    [CommType] INT,
+    [CommVal] FLOAT,
+    [ExecID] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Partner_Pkg (
+    [PartnerId] INT,
+    [PkgID] INT,
+    [Pkg] NVARCHAR(100)
+);

@@ -1,4 +1,5 @@
 using System.Runtime.Serialization;
+using StructCRMLib;
 
 namespace StructNxLib
 {
@@ -215,6 +216,8 @@ namespace StructNxLib
     [DataContract]
     public class TIMESTAMP_INFO
     {
+        [DataMember]
+        public string Timestamp;
     }
 
     [DataContract]
@@ -255,6 +258,8 @@ namespace StructNxLib
     [DataContract]
     public class TRX_PARTNER_ADD
     {
+        [DataMember]
+        public TRX_PARTNER_IN oPartner;
     }
 
     [DataContract]

@@ -71,6 +71,23 @@ namespace Tradersoom
                 return command.ExecuteScalar();
         }
 
+        // Deletes the row of sTable whose sIDColumn is ID; sWhat names the row in the user's message
+        private Ret_BOOL DeleteByID(String sTable, String sIDColumn, object ID, String sWhat)
+        {
+            Ret_BOOL oRet = new Ret_BOOL();
+            oRet.Result = false;
+            try
+            {
+                oRet.Result = ExecSQL("Delete from " + sTable + " where [" + sIDColumn + "] = @ID", "@ID", ID) > 0;
+                oRet.MSG_USER = oRet.Result ? sWhat + " Deleted Successfully " : sWhat + " Id Not Valid ";
+            }
+            catch (Exception Excp)
+            {
+                oLogMsg.logMsg("Delete " + sWhat + " " + Excp.Message.ToString(), LogItemSeverity.ERROR);
+            }
+            return oRet;
+        }
+
         private void ReadRows(String sSQL, Action<SqlDataReader> oReadRow, params object[] oParams)
         {
             using (SqlCommand command = MakeCommand(sSQL, oParams))
