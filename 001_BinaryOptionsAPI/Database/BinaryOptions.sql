@@ -132,3 +132,67 @@ CREATE TABLE tbl_Partner_Pkg (
     [PkgID] INT,
     [Pkg] NVARCHAR(100)
 );
+
+-- Dealing desk: routing rules, symbols, ticks and chart bars, dynamic leverage and spread
+CREATE TABLE tbl_Selnenix_Rtg (
+    [RtgID] INTEGER PRIMARY KEY,
+    [BrokerID] INT,
+    [Name] NVARCHAR(100),
+    [Action] INT,
+    [Value] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Selnenix_Rtg_Sub (
+    [RtgID] INT,
+    [Cond] INT,
+    [CondType] INT,
+    [CondRule] INT,
+    [Value] NVARCHAR(200)
+);
+
+CREATE TABLE tbl_Selnenix_Symbol (
+    [SymbolID] INTEGER PRIMARY KEY,
+    [Symbol] NVARCHAR(50),
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Selnenix_Tick (
+    [SymID] INT,
+    [Bid] FLOAT,
+    [Ask] FLOAT,
+    [dtTm] DATETIME
+);
+
+CREATE TABLE tbl_Selnenix_OHLC (
+    [SymID] INT,
+    [dtTm] DATETIME,
+    [Open] FLOAT,
+    [High] FLOAT,
+    [Low] FLOAT,
+    [Close] FLOAT
+);
+
+CREATE TABLE tbl_Selnenix_Dyn_Leverage (
+    [DynamicID] INTEGER PRIMARY KEY,
+    [dtFrom] DATETIME,
+    [dtTo] DATETIME,
+    [Leverage] INT,
+    [GRP_ACCOUNT] INT,
+    [Active] INT,
+    [GrpAccounts] NVARCHAR(2000),
+    [CreatedBy] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Selnenix_Dyn_Spread (
+    [DynamicID] INTEGER PRIMARY KEY,
+    [dtFrom] DATETIME,
+    [dtTo] DATETIME,
+    [Spread] INT,
+    [Symbol] NVARCHAR(50),
+    [MTGroup] NVARCHAR(100),
+    [Active] INT,
+    [CreatedBy] INT,
+    [CreatedOn] DATETIME
+);

@@ -136,6 +136,16 @@ namespace StructNxLib
     [DataContract]
     public class MQ_ADM_OHLC
     {
+        [DataMember]
+        public string dtTm;
+        [DataMember]
+        public double Open;
+        [DataMember]
+        public double High;
+        [DataMember]
+        public double Low;
+        [DataMember]
+        public double Close;
     }
 
     [DataContract]
@@ -146,6 +156,12 @@ namespace StructNxLib
     [DataContract]
     public class MQ_ADM_TICK
     {
+        [DataMember]
+        public string dtTm;
+        [DataMember]
+        public double Bid;
+        [DataMember]
+        public double Ask;
     }
 
     [DataContract]
@@ -161,6 +177,14 @@ namespace StructNxLib
     [DataContract]
     public class MQ_ROUTING_GET
     {
+        [DataMember]
+        public int RtgID;
+        [DataMember]
+        public int BrokerID;
+        [DataMember]
+        public SELNENIX_RTG_INFO oInfo;
+        [DataMember]
+        public TIMESTAMP_INFO dtCreated;
     }
 
     [DataContract]
