@@ -196,3 +196,57 @@ CREATE TABLE tbl_Selnenix_Dyn_Spread (
     [CreatedBy] INT,
     [CreatedOn] DATETIME
 );
+
+-- Area C: clients (profiles, one-time pins and reset codes, KYC documents, bank details)
+
+CREATE TABLE tbl_User_Profile (
+    [Profile] INTEGER PRIMARY KEY,
+    [PlanID] INT,
+    [First] NVARCHAR(100),
+    [Last] NVARCHAR(100),
+    [Phone] NVARCHAR(50),
+    [Password] NVARCHAR(100),
+    [Email] NVARCHAR(100),
+    [ProfilePic] NVARCHAR(250),
+    [isKYC] INT,
+    [Addr] NVARCHAR(250),
+    [City] NVARCHAR(100),
+    [Country] NVARCHAR(100),
+    [State] NVARCHAR(100),
+    [ZipCode] NVARCHAR(20),
+    [DOB] NVARCHAR(20),
+    [ReferBy] INT,
+    [ReferCode] NVARCHAR(20),
+    [KYC_Stage] INT,
+    [Status_Login] INT,
+    [Status_KYC] INT,
+    [Verified] INT,
+    [CreatedOn] DATETIME,
+    [UpdatedOn] DATETIME
+);
+
+CREATE TABLE tbl_User_OTP (
+    [Type] INT,
+    [UserID] INT,
+    [Code] NVARCHAR(50),
+    [Status] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_User_KYC_Doc (
+    [DocID] INTEGER PRIMARY KEY,
+    [Profile] INT,
+    [DocType] NVARCHAR(50),
+    [Content] TEXT,
+    [Status] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_User_Bank (
+    [Profile] INT,
+    [BankName] NVARCHAR(100),
+    [AccountName] NVARCHAR(100),
+    [AccountNo] NVARCHAR(50),
+    [SwiftCode] NVARCHAR(20),
+    [CreatedOn] DATETIME
+);

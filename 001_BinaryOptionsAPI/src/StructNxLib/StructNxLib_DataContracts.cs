@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 using StructCRMLib;
 
@@ -106,26 +107,60 @@ namespace StructNxLib
     [DataContract]
     public class FILTER_INFO
     {
+        [DataMember]
+        public int Initial;
+        [DataMember]
+        public int MaxCount;
+        [DataMember]
+        public string dtFrom;
+        [DataMember]
+        public string dtTo;
+        [DataMember]
+        public STATUS Status;
     }
 
     [DataContract]
     public class KYC_BANK_INFO
     {
+        [DataMember]
+        public int Profile;
+        [DataMember]
+        public string BankName;
+        [DataMember]
+        public string AccountName;
+        [DataMember]
+        public string AccountNo;
+        [DataMember]
+        public string SwiftCode;
     }
 
     [DataContract]
     public class KYC_DOC
     {
+        [DataMember]
+        public int Profile;
+        [DataMember]
+        public List<KYC_DOC_INFO> lstDoc;
     }
 
     [DataContract]
     public class KYC_DOC_INFO
     {
+        [DataMember]
+        public int Profile;
+        [DataMember]
+        public string DocType;
+        [DataMember]
+        public string Content;
+        [DataMember]
+        public STATUS Status;
     }
 
     [DataContract]
     public class KYC_INFO
     {
+        [DataMember]
+        public int Profile;
     }
 
     [DataContract]
@@ -230,11 +265,19 @@ namespace StructNxLib
     [DataContract]
     public class TDK_GENERATE_OTP
     {
+        [DataMember]
+        public int UserID;
     }
 
     [DataContract]
     public class TDK_VALIDATE_OTP
     {
+        [DataMember]
+        public int UserID;
+        [DataMember]
+        public string OTP;
+        [DataMember]
+        public bool isExec;
     }
 
     [DataContract]
