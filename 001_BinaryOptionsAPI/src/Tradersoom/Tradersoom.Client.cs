@@ -151,7 +151,7 @@ namespace Tradersoom
             Ret_STRING oRet = new Ret_STRING();
             try
             {
-                String sEmail = Convert.ToString(ExecScalar("Select [Email] from tbl_User_Profile with (nolock) where [Profile] = @Profile", "@Profile", oGenerateOTP.UserID));
+                String sEmail = Convert.ToString(ProfileValue("[Email]", oGenerateOTP.UserID));
                 oRet = KeepAndMailCode(CODE_OTP_CLIENT, oGenerateOTP.UserID, sEmail, RandomText(DIGITS, 6), "Your one-time pin");
             }
             catch (Exception Excp)
@@ -373,7 +373,7 @@ namespace Tradersoom
             oRet.Result = false;
             try
             {
-                if (ExecScalar("Select [Profile] from tbl_User_Profile with (nolock) where [Profile] = @Profile", "@Profile", oUserBank.Profile) == null)
+                if (ProfileValue("[Profile]", oUserBank.Profile) == null)
                     oRet.MSG_USER = "Profile Not Found ";
                 else
                 {
@@ -446,8 +446,8 @@ namespace Tradersoom
             {
                 int Profile = Convert.ToInt32(oParam.Reserve1), ReferBy = Convert.ToInt32(oParam.Reserve2);
                 // the referrer must exist and must not be the profile or one of its own referrals
-                bool bValid = ExecScalar("Select [Profile] from tbl_User_Profile with (nolock) where [Profile] = @Profile", "@Profile", ReferBy) != null;
-                for (int Up = ReferBy; bValid && Up != 0; Up = Convert.ToInt32(ExecScalar("Select [ReferBy] from tbl_User_Profile with (nolock) where [Profile] = @Profile", "@Profile", Up)))
+                bool bValid = ProfileValue("[Profile]", ReferBy) != null;
+                for (int Up = ReferBy; bValid && Up != 0; Up = Convert.ToInt32(ProfileValue("[ReferBy]", Up)))
                     bValid = Up != Profile;
                 if (!bValid)
                     oRet.MSG_USER = "Referrer Not Valid ";
@@ -490,7 +490,7 @@ namespace Tradersoom
             oRet.Result = false;
             try
             {
-                object oVerified = ExecScalar("Select [Verified] from tbl_User_Profile with (nolock) where [Profile] = @Profile", "@Profile", oStatus.LoginID);
+                object oVerified = ProfileValue("[Verified]", oStatus.LoginID);
                 if (oVerified == null)
                     oRet.MSG_USER = "Profile Not Found ";
                 else if (bVerified && Convert.ToInt32(oVerified) != 1)
@@ -511,7 +511,7 @@ namespace Tradersoom
             oRet.Result = false;
             try
             {
-                if (bOldPwd && Convert.ToString(ExecScalar("Select [Password] from tbl_User_Profile with (nolock) where [Profile] = @Profile", "@Profile", oUserPwd.LoginID)) != oUserPwd.OldPwd)
+                if (bOldPwd && Convert.ToString(ProfileValue("[Password]", oUserPwd.LoginID)) != oUserPwd.OldPwd)
                     oRet.MSG_USER = "Old Password Not Valid ";
                 else
                     oRet = Answer(UpdateProfile(oUserPwd.LoginID, "[Password] = @Password", "@Password", oUserPwd.NewPwd) == 1, "Password Changed ", "Profile Not Found ");
@@ -521,6 +521,11 @@ namespace Tradersoom
                 oLogMsg.logMsg("SET_USER_PASSWORD " + Excp.Message.ToString(), LogItemSeverity.ERROR);
             }
             return oRet;
+        }
+
+        private object ProfileValue(String sColumn, int Profile)
+        {
+            return ExecScalar("Select " + sColumn + " from tbl_User_Profile with (nolock) where [Profile] = @Profile", "@Profile", Profile);
         }
 
         // sSet: the "[Column] = @Param, ..." to set; oParams: those parameters' name and value pairs
