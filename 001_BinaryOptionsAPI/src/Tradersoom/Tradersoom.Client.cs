@@ -97,7 +97,7 @@ namespace Tradersoom
                     oRet.oFlag = bVerify ? SIGN_UP_FLAGS.PROFILE_CREATE_VERIFY : SIGN_UP_FLAGS.PROFILE_CREATE_DIRECT;
                     oRet.ADM_MSG = "Profile Created ";
                     if (bVerify)
-                        oRet.ADM_MSG += SendMail(sEmail, "Verify your e-mail", "Welcome " + oUserSignup.First + ", please verify your e-mail: UPDATE_USER_VERIFY?Key=&Profile=" + oRet.Profile).MSG_USER;
+                        oRet.ADM_MSG += "and " + SendMail(sEmail, "Verify your e-mail", "Welcome " + oUserSignup.First + ", please verify your e-mail: UPDATE_USER_VERIFY?Key=&Profile=" + oRet.Profile).MSG_USER;
                 }
             }
             catch (Exception Excp)
@@ -605,7 +605,7 @@ namespace Tradersoom
             catch (Exception Excp)
             {
                 oLogMsg.logMsg("SendMail " + Excp.Message.ToString(), LogItemSeverity.ERROR);
-                oRet.MSG_USER = "Mail Not Sent: " + Excp.Message;
+                oRet.MSG_USER = "Mail Not Sent: " + Excp.GetBaseException().Message;
             }
             return oRet;
         }
