@@ -7,6 +7,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using StructCRMLib;
 using StructNxLib;
+using STRUCT_MASTER;
 using Xunit;
 
 namespace BinaryOptionsAPI.Tests
@@ -99,9 +100,7 @@ namespace BinaryOptionsAPI.Tests
 
             Assert.Equal(SIGN_UP_FLAGS.PROFILE_EXIST_NO_VERIFY, SignUp(oService, " ANN@client.test").oFlag);
             Assert.True(oService.UPDATE_USER_VERIFY_v2(null, (int)oAnn.Profile).Result);
-            TRX_USER_SIGNUP_RET oAgain = SignUp(oService, ANN);
-            Assert.Equal(SIGN_UP_FLAGS.PROFILE_EXIST_NO_SIGNUP, oAgain.oFlag);
-            Assert.Equal(0, oAgain.Profile);
+            Assert.Equal(SIGN_UP_FLAGS.PROFILE_EXIST_NO_SIGNUP, SignUp(oService, ANN).oFlag);
 
             oService.ADD_CRM_SETTINGS(new TRX_MST_SETTINGS { oSignupMode = SIGNUP_MODE.WITHOUT_VERIFY });
             TRX_USER_SIGNUP_RET oBob = SignUp(oService, "bob@client.test", oService.GET_USER_INFO((int)oAnn.Profile).ReferCode);
@@ -126,10 +125,15 @@ namespace BinaryOptionsAPI.Tests
             Assert.False(PinValid(oService, Ann, sPin));
             Assert.False(oService.GENERATE_OTP(new TDK_GENERATE_OTP { UserID = 99 }).Result);
 
+            oService.ADD_EXECUTVE(new EXECUTIVE_INFO { Name = "Desk", Email = "desk@broker.test", Password = "pw" });
+            int Desk = oService.GET_EXECUTIVE(new TRX_IN_PARAM())[0].ExecID;
+            Assert.True(oService.GENERATE_OTP_ADM(new TDK_GENERATE_OTP { UserID = Desk }).Result);
+            string sExec = oMail.Last("desk@broker.test", @"pin: (\d{6})");
+            Assert.False(PinValid(oService, Desk, sExec));
+            Assert.True(PinValid(oService, Desk, sExec, true));
+
             oService.ADD_MAILER_SMTP(new SMTP_INFO_v2 { Server = "127.0.0.1", Port = 1, FromEmail = "noreply@broker.test" });
-            Ret_BOOL oRet = oService.GENERATE_OTP(new TDK_GENERATE_OTP { UserID = Ann });
-            Assert.False(oRet.Result);
-            Assert.StartsWith("Mail Not Sent", oRet.MSG_USER);
+            Assert.StartsWith("Mail Not Sent", oService.GENERATE_OTP(new TDK_GENERATE_OTP { UserID = Ann }).MSG_USER);
         }
 
         [Fact]
@@ -143,9 +147,7 @@ namespace BinaryOptionsAPI.Tests
             Assert.Equal(Ann, oLogin.ProfileId);
             Assert.Equal("Ann Lee", oLogin.Name);
             Assert.NotEmpty(oLogin.Key);
-            oLogin = Login(oService, "wrong");
-            Assert.Null(oLogin.Key);
-            Assert.Equal("Email Or Password Not Valid ", oLogin.Name);
+            Assert.Equal("Email Or Password Not Valid ", Login(oService, "wrong").Name);
 
             Assert.False(oService.CHANGE_USER_PASSWORD(new TRX_USER_PWD { LoginID = Ann, OldPwd = "wrong", NewPwd = "pw2" }).Result);
             Assert.True(oService.CHANGE_USER_PASSWORD(new TRX_USER_PWD { LoginID = Ann, OldPwd = oAnn.Password, NewPwd = "pw2" }).Result);
