@@ -197,6 +197,31 @@ CREATE TABLE tbl_Selnenix_Dyn_Spread (
     [CreatedOn] DATETIME
 );
 
+-- MetaTrader: manager connections and the accounts opened for profiles
+CREATE TABLE tbl_MT_Manager (
+    [ManagerIndex] INT,
+    [ManagerID] INT,
+    [Password] NVARCHAR(100),
+    [Server] NVARCHAR(100),
+    [Demo] INT,
+    [CreatedBy] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Profile_Account (
+    [Account] BIGINT,
+    [Profile] INT,
+    [Plan] INT,
+    [ManagerIndex] INT,
+    [Leverage] INT,
+    [sTrade] INT,
+    [sDept] INT,
+    [sWDraw] INT,
+    [sAccount] INT,
+    [CreatedBy] INT,
+    [CreatedOn] DATETIME
+);
+
 -- Area C: clients (profiles, one-time pins and reset codes, KYC documents, bank details)
 
 CREATE TABLE tbl_User_Profile (

@@ -11,9 +11,12 @@ namespace BinaryOptionsAPI.Tests
     // A fresh SQLite file from BinaryOptions.sql, a Config.INI beside the program pointing at it, and the service as the program joins it.
     public static class ServiceFixture
     {
+        // The folder of the last service's database, logs and MetaTrader files (trades.csv)
+        public static String Folder;
+
         public static BinaryOptionsALL NewService()
         {
-            String sFolder = Path.Combine(Path.GetTempPath(), "BinaryOptionsAPI.Tests", Guid.NewGuid().ToString("N"));
+            String sFolder = Folder = Path.Combine(Path.GetTempPath(), "BinaryOptionsAPI.Tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(sFolder);
             String sDB = Path.Combine(sFolder, "BinaryOptions.db");
             using (SqliteConnection oConnection = new SqliteConnection("Data Source=" + sDB))

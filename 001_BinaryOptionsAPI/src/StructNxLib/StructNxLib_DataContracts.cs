@@ -7,6 +7,14 @@ namespace StructNxLib
     [DataContract]
     public class CLOSED_ALL
     {
+        [DataMember]
+        public List<MQ_TRADE> lstTrades;
+        [DataMember]
+        public int Count;
+        [DataMember]
+        public double Lots;
+        [DataMember]
+        public double Profit;
     }
 
     [DataContract]
@@ -166,6 +174,51 @@ namespace StructNxLib
     [DataContract]
     public class MQ_ACCOUNT_INFO
     {
+        [DataMember]
+        public long Account;
+        [DataMember]
+        public string Name;
+        [DataMember]
+        public string Email;
+        [DataMember]
+        public string Group;
+        [DataMember]
+        public int Leverage;
+        [DataMember]
+        public double Balance;
+        [DataMember]
+        public double Equity;
+        [DataMember]
+        public ENABLE_DISABLE sEnable;
+        [DataMember]
+        public ENABLE_DISABLE sTrade;
+    }
+
+    [DataContract]
+    public class MQ_TRADE
+    {
+        [DataMember]
+        public int Ticket;
+        [DataMember]
+        public long Account;
+        [DataMember]
+        public string Symbol;
+        [DataMember]
+        public string Type;
+        [DataMember]
+        public double Lots;
+        [DataMember]
+        public string OpenTime;
+        [DataMember]
+        public double OpenPrice;
+        [DataMember]
+        public string CloseTime;
+        [DataMember]
+        public double ClosePrice;
+        [DataMember]
+        public double Profit;
+        [DataMember]
+        public string Comment;
     }
 
     [DataContract]
@@ -186,6 +239,12 @@ namespace StructNxLib
     [DataContract]
     public class MQ_ADM_POD_PARAM
     {
+        [DataMember]
+        public int Profile;
+        [DataMember]
+        public string dtFrom;
+        [DataMember]
+        public string dtTo;
     }
 
     [DataContract]
@@ -202,11 +261,19 @@ namespace StructNxLib
     [DataContract]
     public class MQ_MGR_CLOSED_POS_BY_USERID
     {
+        [DataMember]
+        public int Profile;
+        [DataMember]
+        public CLOSED_ALL oClosed;
     }
 
     [DataContract]
     public class MQ_MGR_DATA_REQ_BY_ID_MID
     {
+        [DataMember]
+        public long Account;
+        [DataMember]
+        public int ManagerIndex;
     }
 
     [DataContract]
@@ -225,6 +292,14 @@ namespace StructNxLib
     [DataContract]
     public class MT_MANAGER_INFO
     {
+        [DataMember]
+        public int ManagerID;
+        [DataMember]
+        public string Password;
+        [DataMember]
+        public string Server;
+        [DataMember]
+        public DEMO_LIVE oDemo;
     }
 
     [DataContract]
@@ -235,6 +310,14 @@ namespace StructNxLib
     [DataContract]
     public class MT_USER_CREDENTIALS
     {
+        [DataMember]
+        public long Account;
+        [DataMember]
+        public string Password;
+        [DataMember]
+        public string PasswordInvestor;
+        [DataMember]
+        public string MSG_USER;
     }
 
     [DataContract]
@@ -255,6 +338,12 @@ namespace StructNxLib
     [DataContract]
     public class OPENED_ALL
     {
+        [DataMember]
+        public List<MQ_TRADE> lstTrades;
+        [DataMember]
+        public int Count;
+        [DataMember]
+        public double Profit;
     }
 
     [DataContract]
@@ -320,6 +409,12 @@ namespace StructNxLib
     [DataContract]
     public class TRANS_RECEIPT
     {
+        [DataMember]
+        public int Ticket;
+        [DataMember]
+        public double Balance;
+        [DataMember]
+        public string MSG_USER;
     }
 
     [DataContract]
