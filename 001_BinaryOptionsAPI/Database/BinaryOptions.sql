@@ -275,3 +275,53 @@ CREATE TABLE tbl_User_Bank (
     [SwiftCode] NVARCHAR(20),
     [CreatedOn] DATETIME
 );
+
+-- Wallet: account types, accounts, ledger, risk limits, payment merchants
+CREATE TABLE tbl_Wallet_Type (
+    [TypeID] INTEGER PRIMARY KEY,
+    [Name] NVARCHAR(100),
+    [Tag] NVARCHAR(50),
+    [Currency] NVARCHAR(10),
+    [Status] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Wallet_Account (
+    [AccountID] INTEGER PRIMARY KEY,
+    [Profile] INT,
+    [TypeID] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Wallet_Ledger (
+    [LedgerID] INTEGER PRIMARY KEY,
+    [AccountID] INT,
+    [Profile] INT,
+    [CrDr] INT,
+    [Amount] FLOAT,
+    [Remark] NVARCHAR(250),
+    [Status] INT,
+    [RefID] BIGINT,
+    [MTAccount] BIGINT,
+    [CreatedOn] DATETIME,
+    [UpdatedOn] DATETIME
+);
+
+CREATE TABLE tbl_User_Risk (
+    [Profile] INT,
+    [Currency] NVARCHAR(10),
+    [DeptLimit] FLOAT,
+    [WDrawLimit] FLOAT,
+    [Status] INT,
+    [UpdatedOn] DATETIME
+);
+
+CREATE TABLE tbl_PG_Merchant (
+    [PgID] INTEGER PRIMARY KEY,
+    [Gateway] NVARCHAR(100),
+    [MerchantID] NVARCHAR(100),
+    [MerchantKey] NVARCHAR(250),
+    [Currency] NVARCHAR(10),
+    [Status] INT,
+    [CreatedOn] DATETIME
+);

@@ -113,11 +113,13 @@ namespace StructNxLib
     public enum CMT_STATUS
     {
         [EnumMember]
-        PENDING = 0,
+        NONE = 0,
         [EnumMember]
-        SUCCESS = 1,
+        PENDING = 1,
         [EnumMember]
-        REJECTED = 2
+        SUCCESS = 2,
+        [EnumMember]
+        REJECTED = 3
     }
 
     [DataContract]

@@ -20,91 +20,231 @@ namespace StructNxLib
     [DataContract]
     public class CMT_ACCOUNT_INFO
     {
+        [DataMember]
+        public long AccountID;
+        [DataMember]
+        public long Profile;
+        [DataMember]
+        public int TypeID;
+        [DataMember]
+        public string Tag;
+        [DataMember]
+        public string Currency;
+        [DataMember]
+        public string MSG_USER;
     }
 
     [DataContract]
     public class CMT_ADM_ACT_TYPE
     {
+        [DataMember]
+        public int TypeID;
+        [DataMember]
+        public string Name;
+        [DataMember]
+        public string Tag;
+        [DataMember]
+        public string Currency;
+        [DataMember]
+        public STATUS Status;
     }
 
     [DataContract]
     public class CMT_ADM_ACT_TYPE_INFO
     {
+        [DataMember]
+        public string Currency;
     }
 
     [DataContract]
     public class CMT_ADM_LMT
     {
+        [DataMember]
+        public long Profile;
+        [DataMember]
+        public string Currency;
+        [DataMember]
+        public double DeptLimit;
+        [DataMember]
+        public double WDrawLimit;
     }
 
     [DataContract]
     public class CMT_ADM_PARAM_FILTER
     {
+        [DataMember]
+        public long Profile;
+        [DataMember]
+        public string Currency;
     }
 
     [DataContract]
     public class CMT_ADM_USER_TRANS_ALL
     {
+        [DataMember]
+        public List<CMT_USER_TRANS> lstLedger;
+        [DataMember]
+        public int Count;
     }
 
     [DataContract]
     public class CMT_FILTER_LEDGER
     {
+        [DataMember]
+        public long Profile;
+        [DataMember]
+        public string dtFrom;
+        [DataMember]
+        public string dtTo;
     }
 
     [DataContract]
     public class CMT_MERCHANT_INFO_REQ
     {
+        [DataMember]
+        public string Gateway;
+        [DataMember]
+        public string Currency;
     }
 
     [DataContract]
     public class CMT_OPEN_ACCOUNT
     {
+        [DataMember]
+        public long Profile;
+        [DataMember]
+        public int TypeID;
     }
 
     [DataContract]
     public class CMT_PARAM_INFO
     {
+        [DataMember]
+        public int ID;
     }
 
     [DataContract]
     public class CMT_PARAM_USER_STATUS
     {
+        [DataMember]
+        public long Profile;
+        [DataMember]
+        public string Currency;
+        [DataMember]
+        public ENABLE_DISABLE Status;
     }
 
     [DataContract]
     public class CMT_TRANS_REQ
     {
+        [DataMember]
+        public long Profile;
+        [DataMember]
+        public long AccountID;
+        [DataMember]
+        public int ToType;
+        [DataMember]
+        public long ToAccount;
+        [DataMember]
+        public double Amount;
+        [DataMember]
+        public string Remark;
     }
 
     [DataContract]
     public class CMT_TRANS_RESP
     {
+        [DataMember]
+        public CMT_STATUS Status;
+        [DataMember]
+        public List<long> lstLedgerID;
+        [DataMember]
+        public double Balance;
+        [DataMember]
+        public string MSG_USER;
     }
 
     [DataContract]
     public class CMT_USER_ACCOUNT_INFO
     {
+        [DataMember]
+        public long AccountID;
+        [DataMember]
+        public long Profile;
+        [DataMember]
+        public int TypeID;
+        [DataMember]
+        public string Name;
+        [DataMember]
+        public string Tag;
+        [DataMember]
+        public string Currency;
+        [DataMember]
+        public double Balance;
+        [DataMember]
+        public double Pending;
+        [DataMember]
+        public string Timestamp;
     }
 
     [DataContract]
     public class CMT_USER_LEDGER_ADM_ALL
     {
+        [DataMember]
+        public List<CMT_USER_TRANS> lstLedger;
+        [DataMember]
+        public int Count;
     }
 
     [DataContract]
     public class CMT_USER_LEDGER_ALL
     {
+        [DataMember]
+        public List<CMT_USER_TRANS> lstLedger;
+        [DataMember]
+        public int Count;
+        [DataMember]
+        public double Credit;
+        [DataMember]
+        public double Debit;
     }
 
     [DataContract]
     public class CMT_USER_RISK_LMT
     {
+        [DataMember]
+        public long Profile;
+        [DataMember]
+        public string Currency;
+        [DataMember]
+        public double DeptLimit;
+        [DataMember]
+        public double WDrawLimit;
+        [DataMember]
+        public ENABLE_DISABLE Status;
     }
 
     [DataContract]
     public class CMT_USER_TRANS
     {
+        [DataMember]
+        public long LedgerID;
+        [DataMember]
+        public long AccountID;
+        [DataMember]
+        public long Profile;
+        [DataMember]
+        public string Tag;
+        [DataMember]
+        public int CrDr;
+        [DataMember]
+        public double Amount;
+        [DataMember]
+        public string Remark;
+        [DataMember]
+        public CMT_STATUS Status;
+        [DataMember]
+        public string Timestamp;
     }
 
     [DataContract]
@@ -349,6 +489,18 @@ namespace StructNxLib
     [DataContract]
     public class PG_MRCT_CONFIG
     {
+        [DataMember]
+        public int PgID;
+        [DataMember]
+        public string Gateway;
+        [DataMember]
+        public string MerchantID;
+        [DataMember]
+        public string MerchantKey;
+        [DataMember]
+        public string Currency;
+        [DataMember]
+        public ENABLE_DISABLE Status;
     }
 
     [DataContract]
@@ -437,5 +589,19 @@ namespace StructNxLib
     [DataContract]
     public class WLT_FILTER_INFO
     {
+        [DataMember]
+        public long Profile;
+        [DataMember]
+        public string Tag;
+        [DataMember]
+        public CMT_STATUS Status;
+        [DataMember]
+        public string dtFrom;
+        [DataMember]
+        public string dtTo;
+        [DataMember]
+        public int Initial;
+        [DataMember]
+        public int MaxCount;
     }
 }
