@@ -325,3 +325,73 @@ CREATE TABLE tbl_PG_Merchant (
     [Status] INT,
     [CreatedOn] DATETIME
 );
+
+-- Deposits and withdrawals: deposit sources, receipts, withdrawal requests and their transactions
+CREATE TABLE tbl_Dept_Source (
+    [BankID] INTEGER PRIMARY KEY,
+    [Source] INT,
+    [DeptName] NVARCHAR(100),
+    [Fee] FLOAT,
+    [BaseCurr] NVARCHAR(10),
+    [ExchRate] FLOAT,
+    [Processing] NVARCHAR(250),
+    [Currency] NVARCHAR(10),
+    [Reserve1] NVARCHAR(250),
+    [Reserve2] NVARCHAR(250),
+    [Reserve3] NVARCHAR(250),
+    [Reserve4] NVARCHAR(250),
+    [Reserve5] NVARCHAR(250),
+    [Reserve6] NVARCHAR(250),
+    [Reserve7] NVARCHAR(250),
+    [CreatedBy] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Dept_Receipt (
+    [PayID] INTEGER PRIMARY KEY,
+    [UserID] INT,
+    [DeptSourceID] INT,
+    [Amount] FLOAT,
+    [AmountUSD] FLOAT,
+    [ExchRate] FLOAT,
+    [Curr] NVARCHAR(10),
+    [Refer] NVARCHAR(100),
+    [UTR] NVARCHAR(250),
+    [Receipt] TEXT,
+    [Status] INT,
+    [LedgerID] BIGINT,
+    [Account] BIGINT,
+    [Remarks] NVARCHAR(250),
+    [CreatedOn] DATETIME,
+    [UpdatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Wdraw_Req (
+    [ReqID] INTEGER PRIMARY KEY,
+    [UserID] INT,
+    [WLT_ACC] INT,
+    [Account] BIGINT,
+    [Amount] FLOAT,
+    [Source] INT,
+    [Reserve1] NVARCHAR(250),
+    [Reserve2] NVARCHAR(250),
+    [Reserve3] NVARCHAR(250),
+    [Reserve4] NVARCHAR(250),
+    [Reserve5] NVARCHAR(250),
+    [Reserve6] NVARCHAR(250),
+    [Reserve7] NVARCHAR(250),
+    [Reserve8] NVARCHAR(250),
+    [Status] INT,
+    [LedgerID] BIGINT,
+    [Reference] NVARCHAR(100),
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Wdraw_Trans (
+    [ReqID] INT,
+    [LedgerID] BIGINT,
+    [Amount] FLOAT,
+    [Remarks] NVARCHAR(250),
+    [Trans_Ref] NVARCHAR(100),
+    [CreatedOn] DATETIME
+);

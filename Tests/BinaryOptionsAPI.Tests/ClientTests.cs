@@ -17,7 +17,7 @@ namespace BinaryOptionsAPI.Tests
         const string ANN = "ann@client.test";
 
         // A mail server on a free port that keeps the text of every message it is given.
-        class MailCatcher
+        internal class MailCatcher
         {
             readonly List<string> lstMail = new List<string>();
             readonly TcpListener oListener = new TcpListener(IPAddress.Loopback, 0);

@@ -247,8 +247,9 @@ namespace StructNxLib
         public string Timestamp;
     }
 
+    // The client's deposit receipt: the same request as StructCRMLib.TRX_TRANS_RECEIPT_ADD
     [DataContract]
-    public class DEPT_TRANS_RECEIPT_ADD
+    public class DEPT_TRANS_RECEIPT_ADD : TRX_TRANS_RECEIPT_ADD
     {
     }
 
