@@ -395,3 +395,66 @@ CREATE TABLE tbl_Wdraw_Trans (
     [Trans_Ref] NVARCHAR(100),
     [CreatedOn] DATETIME
 );
+
+-- Area H: support tickets and their messages, the message centre and its read marks, rewards and the profiles that reached them
+
+CREATE TABLE tbl_Support_Ticket (
+    [TicketID] INTEGER PRIMARY KEY,
+    [Profile] INT,
+    [Subject] NVARCHAR(200),
+    [Priority] INT,
+    [Status] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Support_Message (
+    [MessageID] INTEGER PRIMARY KEY,
+    [TicketID] INT,
+    [isExec] INT,
+    [UserID] INT,
+    [Message] TEXT,
+    [isRead] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Message_Center (
+    [MessageID] INTEGER PRIMARY KEY,
+    [Profile] INT,
+    [Subject] NVARCHAR(200),
+    [Message] TEXT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Message_Read (
+    [MessageID] INT,
+    [Profile] INT
+);
+
+CREATE TABLE tbl_Afl_Reward (
+    [RewardID] INTEGER PRIMARY KEY,
+    [Reward] NVARCHAR(100),
+    [Valid_Business] FLOAT,
+    [Valid_Lot] FLOAT,
+    [Valid_Refer] FLOAT,
+    [Valid_Direct_Busi] FLOAT,
+    [Valid_Direct_Lot] FLOAT,
+    [Valid_Direct_Refer] FLOAT,
+    [RewardInfo] NVARCHAR(1000),
+    [Banner1] NVARCHAR(250),
+    [Banner2] NVARCHAR(250),
+    [Banner3] NVARCHAR(250),
+    [TnC] TEXT,
+    [Duration] INT,
+    [LockingDays] INT,
+    [Status] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_Afl_Reward_Trg (
+    [RewardTrgID] INTEGER PRIMARY KEY,
+    [RewardID] INT,
+    [Profile] INT,
+    [TriggerLog] NVARCHAR(1000),
+    [ValidTill] DATETIME,
+    [CreatedOn] DATETIME
+);

@@ -52,7 +52,13 @@ namespace StructNxLib
         [EnumMember]
         REJECTED = 4,
         [EnumMember]
-        USED = 5
+        USED = 5,
+        [EnumMember]
+        OPEN = 6,
+        [EnumMember]
+        ANSWERED = 7,
+        [EnumMember]
+        CLOSED = 8
     }
 
     [DataContract]

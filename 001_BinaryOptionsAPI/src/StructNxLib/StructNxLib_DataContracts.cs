@@ -464,16 +464,44 @@ namespace StructNxLib
     [DataContract]
     public class MXGNx_INFO
     {
+        [DataMember]
+        public int MessageID;
+        [DataMember]
+        public int Profile;
+        [DataMember]
+        public string Subject;
+        [DataMember]
+        public string Message;
+        [DataMember]
+        public TIMESTAMP_INFO dtTm;
+        [DataMember]
+        public bool isRead;
+        [DataMember]
+        public int ReadCount;
     }
 
     [DataContract]
     public class MXGNx_INFO_ALL
     {
+        [DataMember]
+        public int Count;
+        [DataMember]
+        public List<MXGNx_INFO> lstMessage;
     }
 
     [DataContract]
     public class MXGNx_IN_PARAM
     {
+        [DataMember]
+        public int MessageID;
+        [DataMember]
+        public int Profile;
+        [DataMember]
+        public string Email;
+        [DataMember]
+        public int Initial;
+        [DataMember]
+        public int MaxCount;
     }
 
     [DataContract]
@@ -532,31 +560,79 @@ namespace StructNxLib
     [DataContract]
     public class TKTNx_CLNT_ALL
     {
+        [DataMember]
+        public List<TKTNx_RAISE_TKT> lstTicket;
     }
 
     [DataContract]
     public class TKTNx_CLNT_MESSAGE_ALL
     {
+        [DataMember]
+        public List<TKTNx_MESSAGE> lstMessage;
     }
 
     [DataContract]
     public class TKTNx_MESSAGE
     {
+        [DataMember]
+        public int TicketID;
+        [DataMember]
+        public bool isExec;
+        [DataMember]
+        public int UserID;
+        [DataMember]
+        public string Message;
+        [DataMember]
+        public bool isRead;
+        [DataMember]
+        public TIMESTAMP_INFO dtTm;
     }
 
     [DataContract]
     public class TKTNx_MESSAGE_ALL
     {
+        [DataMember]
+        public int Count;
+        [DataMember]
+        public List<TKTNx_RAISE_TKT> lstTicket;
     }
 
     [DataContract]
     public class TKTNx_PARAM
     {
+        [DataMember]
+        public int Profile;
+        [DataMember]
+        public int TicketID;
+        [DataMember]
+        public STATUS Status;
+        [DataMember]
+        public int Initial;
+        [DataMember]
+        public int MaxCount;
+        [DataMember]
+        public bool isExec;
     }
 
     [DataContract]
     public class TKTNx_RAISE_TKT
     {
+        [DataMember]
+        public int TicketID;
+        [DataMember]
+        public int Profile;
+        [DataMember]
+        public string Subject;
+        [DataMember]
+        public string Message;
+        [DataMember]
+        public int Priority;
+        [DataMember]
+        public STATUS Status;
+        [DataMember]
+        public int Unread;
+        [DataMember]
+        public TIMESTAMP_INFO dtTm;
     }
 
     [DataContract]
