@@ -85,6 +85,7 @@ namespace Tradersoom
                 ReadRows(sSQL, oReader =>
                 {
                     TKTNx_MESSAGE oMessage = new TKTNx_MESSAGE();
+                    oMessage.TicketID = oParam.TicketID;
                     oMessage.isExec = Convert.ToInt32(oReader.GetValue(0)) == 1;
                     oMessage.UserID = Convert.ToInt32(oReader.GetValue(1));
                     oMessage.Message = Convert.ToString(oReader.GetValue(2));
