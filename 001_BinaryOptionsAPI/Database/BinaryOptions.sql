@@ -458,3 +458,74 @@ CREATE TABLE tbl_Afl_Reward_Trg (
     [ValidTill] DATETIME,
     [CreatedOn] DATETIME
 );
+
+-- Area G: introducing brokers (sharing plans and their levels, commission plans, each IB's plan, package defaults, commissions and their sub-IB shares)
+CREATE TABLE tbl_IB_Sharing (
+    [SharingID] INTEGER PRIMARY KEY,
+    [SharingName] NVARCHAR(100),
+    [Source] INT,
+    [Levels] INT,
+    [CommShareID] INT,
+    [CreatedBy] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_IB_Sharing_Comm (
+    [SharingID] INT,
+    [Level] INT,
+    [Slot] INT,
+    [Tier] INT,
+    [Comm] INT,
+    [Val_User] INT,
+    [Val_Business] FLOAT
+);
+
+CREATE TABLE tbl_IB_Commission (
+    [CommissionID] INTEGER PRIMARY KEY,
+    [Commission] NVARCHAR(100),
+    [TradeBreak] INT,
+    [Broker_ShareID] INT,
+    [Broker_Share] FLOAT,
+    [Profit_ShareID] INT,
+    [Profit_Share] FLOAT,
+    [Dept_ShareID] INT,
+    [Dept_Share] FLOAT,
+    [WDraw_ShareID] INT,
+    [WDraw_Share] FLOAT,
+    [Def] INT,
+    [CreatedBy] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_IB_Profile_Comm (
+    [Profile] INT,
+    [CommissionID] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_IB_Pkg_Comm (
+    [PkgID] INT,
+    [CommID] INT,
+    [CreatedBy] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_IB_Earn (
+    [EarnID] INTEGER PRIMARY KEY,
+    [Profile] INT,
+    [From] INT,
+    [Comm] FLOAT,
+    [Status] INT,
+    [CreatedOn] DATETIME
+);
+
+CREATE TABLE tbl_IB_SubIB_Earn (
+    [Profile] INT,
+    [EarnID] INT,
+    [Referal] INT,
+    [Level] INT,
+    [Comm] FLOAT,
+    [Lot] FLOAT,
+    [Status] INT,
+    [CreatedOn] DATETIME
+);

@@ -266,6 +266,8 @@ namespace StructNxLib
         public string dtTo;
         [DataMember]
         public STATUS Status;
+        [DataMember]
+        public int Profile;
     }
 
     [DataContract]
