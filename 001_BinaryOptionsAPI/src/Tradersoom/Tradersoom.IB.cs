@@ -574,10 +574,11 @@ namespace Tradersoom
             try
             {
                 oRet.Profile = oFilter.Profile;
-                ReadRows("Select [First], [Last], [Email] from tbl_User_Profile with (nolock) where [Profile] = @Profile", oReader =>
+                ReadRows("Select [Profile], [First], [Last], [Email] from tbl_User_Profile with (nolock) where [Profile] = @Profile", oReader =>
                 {
-                    oRet.Name = (Convert.ToString(oReader.GetValue(0)) + " " + Convert.ToString(oReader.GetValue(1))).Trim();
-                    oRet.Email = Convert.ToString(oReader.GetValue(2));
+                    TRX_USER_SNAP oUser = Snap(oReader, 0);
+                    oRet.Name = oUser.Name;
+                    oRet.Email = oUser.Email;
                 }, "@Profile", oFilter.Profile);
                 oRet.lstAccount = SharesBy(oFilter, "e.[From]").Select(oEarn => new TRX_IB_BY_REFER_ACCOUNT
                     { Account = oEarn.Profile, Comm = oEarn.Comm, Lot = oEarn.Lot, Lvl = oEarn.Lvl, Name = oEarn.Name, Email = oEarn.Email, Tm = oEarn.Tm }).ToList();
@@ -653,9 +654,10 @@ namespace Tradersoom
             ReadRows(sSQL, oReader =>
             {
                 IBNx_REFERAL_GET oRefer = new IBNx_REFERAL_GET();
-                oRefer.MasterID = Convert.ToInt32(oReader.GetValue(0));
-                oRefer.Master_Name = (Convert.ToString(oReader.GetValue(1)) + " " + Convert.ToString(oReader.GetValue(2))).Trim();
-                oRefer.Master_Email = Convert.ToString(oReader.GetValue(3));
+                TRX_USER_SNAP oUser = Snap(oReader, 0);
+                oRefer.MasterID = oUser.UserID;
+                oRefer.Master_Name = oUser.Name;
+                oRefer.Master_Email = oUser.Email;
                 oRefer.ReferBy = Convert.ToInt64(oReader.GetValue(4));
                 oRefer.Code = Convert.ToString(oReader.GetValue(5));
                 oRefer.Status = (STATUS)Convert.ToInt32(oReader.GetValue(6));
@@ -732,19 +734,20 @@ namespace Tradersoom
         private List<TRX_IB_EARN_BY_REFER> SharesBy(FILTER_INFO oFilter, String sKey)
         {
             List<TRX_IB_EARN_BY_REFER> lstEarn = new List<TRX_IB_EARN_BY_REFER>();
-            String sSQL = "Select " + sKey + ", p.[First], p.[Last], p.[Email], s.[Level], sum(s.[Comm]), sum(s.[Lot]), max(s.[CreatedOn]) from tbl_IB_SubIB_Earn s with (nolock)";
+            String sSQL = "Select " + sKey + ", s.[Referal], p.[First], p.[Last], p.[Email], s.[Level], sum(s.[Comm]), sum(s.[Lot]), max(s.[CreatedOn]) from tbl_IB_SubIB_Earn s with (nolock)";
             sSQL += " join tbl_IB_Earn e with (nolock) on e.[EarnID] = s.[EarnID] left join tbl_User_Profile p with (nolock) on p.[Profile] = s.[Referal]";
             sSQL += " where s.[Profile] = @Profile and " + Window("s") + " group by " + sKey + ", s.[Referal], p.[First], p.[Last], p.[Email], s.[Level] order by s.[Level], " + sKey;
             ReadRows(sSQL, oReader =>
             {
                 TRX_IB_EARN_BY_REFER oEarn = new TRX_IB_EARN_BY_REFER();
+                TRX_USER_SNAP oUser = Snap(oReader, 1);
                 oEarn.Profile = Convert.ToInt64(oReader.GetValue(0));
-                oEarn.Name = (Convert.ToString(oReader.GetValue(1)) + " " + Convert.ToString(oReader.GetValue(2))).Trim();
-                oEarn.Email = Convert.ToString(oReader.GetValue(3));
-                oEarn.Lvl = Convert.ToInt32(oReader.GetValue(4));
-                oEarn.Comm = Convert.ToDouble(oReader.GetValue(5));
-                oEarn.Lot = Convert.ToDouble(oReader.GetValue(6));
-                oEarn.Tm = Stamp(oReader.GetValue(7));
+                oEarn.Name = oUser.Name;
+                oEarn.Email = oUser.Email;
+                oEarn.Lvl = Convert.ToInt32(oReader.GetValue(5));
+                oEarn.Comm = Convert.ToDouble(oReader.GetValue(6));
+                oEarn.Lot = Convert.ToDouble(oReader.GetValue(7));
+                oEarn.Tm = Stamp(oReader.GetValue(8));
                 lstEarn.Add(oEarn);
             }, WindowParams(oFilter));
             return lstEarn;
