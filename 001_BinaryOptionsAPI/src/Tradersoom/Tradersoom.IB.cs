@@ -223,7 +223,7 @@ namespace Tradersoom
                         FieldInfo oField = typeof(IBNx_COMISSION).GetField(COMM_COLS[Column]);
                         oField.SetValue(oComm, Convert.ChangeType(oReader.GetValue(2 + Column), oField.FieldType));
                     }
-                    oComm.Timestamp = Stamp(oReader.GetValue(12)).Timestamp;
+                    oComm.Timestamp = StampOf(oReader.GetValue(12)).Timestamp;
                     oComm.Defailt = Convert.ToInt32(oReader.GetValue(13));
                     oRet.Add(oGet);
                 });
@@ -317,7 +317,7 @@ namespace Tradersoom
                     oPlan.SharingID = Convert.ToInt32(oReader.GetValue(0));
                     oPlan.SharingName = Convert.ToString(oReader.GetValue(1));
                     oPlan.Source = (IBNx_COMMISSION_SOURCE_TYPE)Convert.ToInt32(oReader.GetValue(2));
-                    oPlan.CreatedOn = Stamp(oReader.GetValue(3)).Timestamp;
+                    oPlan.CreatedOn = StampOf(oReader.GetValue(3)).Timestamp;
                     oRet.Add(oPlan);
                 });
             }
@@ -427,7 +427,7 @@ namespace Tradersoom
                     oEarn.Level = Convert.ToInt32(oReader.GetValue(5));
                     oEarn.Lot = Convert.ToDouble(oReader.GetValue(6));
                     oEarn.Status = (STATUS)Convert.ToInt32(oReader.GetValue(7));
-                    oEarn.Tm = Stamp(oReader.GetValue(8));
+                    oEarn.Tm = StampOf(oReader.GetValue(8));
                     oRet.lstEarn_SubIB.Add(oEarn);
                 }, "@EarnID", oFilterObj.CommID, "@Profile", oFilterObj.Profile);
             }
@@ -550,7 +550,7 @@ namespace Tradersoom
                 ReadRows("Select coalesce(sum(e.[Comm]), 0), max(e.[CreatedOn]) from tbl_IB_Earn e with (nolock) where e.[Profile] = @Profile and " + Window("e"), oReader =>
                 {
                     oRet.Commission = Convert.ToDouble(oReader.GetValue(0));
-                    oRet.oLactCal = Stamp(oReader.GetValue(1));
+                    oRet.oLactCal = oReader.IsDBNull(1) ? new TIMESTAMP_INFO() : StampOf(oReader.GetValue(1));
                 }, WindowParams(oFilter));
                 List<TRX_IB_EARN_BY_REFER> lstEarn = SharesBy(oFilter, "s.[Referal]");
                 oRet.Count = lstEarn.Count;
@@ -622,7 +622,7 @@ namespace Tradersoom
             oRet.lstEarn = new List<TRX_IB_ADM_PROFILE_EARN_DAILY>();
             try
             {
-                oRet.Tm = Stamp(DateTime.Now.ToUniversalTime());
+                oRet.Tm = StampOf(DateTime.Now.ToUniversalTime());
                 String sSQL = "Select e.[Profile], p.[First], p.[Last], p.[Email], count(*), sum(e.[Comm]) from tbl_IB_Earn e with (nolock) left join tbl_User_Profile p with (nolock) on p.[Profile] = e.[Profile]";
                 sSQL += " where " + Window("e") + " group by e.[Profile], p.[First], p.[Last], p.[Email] order by e.[Profile]";
                 ReadRows(sSQL, oReader =>
@@ -661,7 +661,7 @@ namespace Tradersoom
                 oRefer.ReferBy = Convert.ToInt64(oReader.GetValue(4));
                 oRefer.Code = Convert.ToString(oReader.GetValue(5));
                 oRefer.Status = (STATUS)Convert.ToInt32(oReader.GetValue(6));
-                oRefer.oTm = Stamp(oReader.GetValue(7));
+                oRefer.oTm = StampOf(oReader.GetValue(7));
                 oRefer.CommissionID = oReader.IsDBNull(8) ? 0 : Convert.ToInt32(oReader.GetValue(8));
                 oRefer.Commission = Convert.ToString(oReader.GetValue(9));
                 oRefer.SelfBusiness = Convert.ToDouble(oReader.GetValue(10));
@@ -724,7 +724,7 @@ namespace Tradersoom
                 oGet.oEarn.Comm = Convert.ToDouble(oReader.GetValue(5));
                 oGet.oEarn.From = Convert.ToInt32(oReader.GetValue(6));
                 oGet.oEarn.Status = (STATUS)Convert.ToInt32(oReader.GetValue(7));
-                oGet.oEarn.Tm = Stamp(oReader.GetValue(8));
+                oGet.oEarn.Tm = StampOf(oReader.GetValue(8));
                 lstEarn.Add(oGet);
             }, WindowParams(oFilter));
             return lstEarn;
@@ -747,7 +747,7 @@ namespace Tradersoom
                 oEarn.Lvl = Convert.ToInt32(oReader.GetValue(5));
                 oEarn.Comm = Convert.ToDouble(oReader.GetValue(6));
                 oEarn.Lot = Convert.ToDouble(oReader.GetValue(7));
-                oEarn.Tm = Stamp(oReader.GetValue(8));
+                oEarn.Tm = StampOf(oReader.GetValue(8));
                 lstEarn.Add(oEarn);
             }, WindowParams(oFilter));
             return lstEarn;
@@ -777,11 +777,6 @@ namespace Tradersoom
             oUser.Name = (Convert.ToString(oReader.GetValue(Column + 1)) + " " + Convert.ToString(oReader.GetValue(Column + 2))).Trim();
             oUser.Email = Convert.ToString(oReader.GetValue(Column + 3));
             return oUser;
-        }
-
-        private static TIMESTAMP_INFO Stamp(object oTime)
-        {
-            return new TIMESTAMP_INFO { Timestamp = oTime is DBNull ? "" : Convert.ToDateTime(oTime).ToString("yyyy-MM-dd HH:mm:ss") };
         }
 
         // A T with the fields of oFrom that T has by name
