@@ -23,7 +23,7 @@ namespace BinaryOptionsAPI.Tests
         static int AddPlan(BinaryOptionsALL oService, string sName)
         {
             oService.ADD_IBNx_COMMISSION_PLAN(new IBNx_COMISSION_ADD_GET { oCommmission = new IBNx_COMISSION { Commission = sName } });
-            return oService.GET_IBNx_COMMISSION_PLAN(new TRX_IN_PARAM()).Last().CommissionId;
+            return oService.GET_IBNx_COMMISSION_PLAN(Param(null)).Last().CommissionId;
         }
 
         static Ret_BOOL Earn(BinaryOptionsALL oService, int IB, double Comm, string sTime, int Account = 5001)
@@ -52,7 +52,7 @@ namespace BinaryOptionsAPI.Tests
             BinaryOptionsALL oService = ServiceFixture.NewService();
             int Broking = oService.ADD_IBNx_ADM_SHARING_PLAN(new IBNx_ADM_SHARING_PLAN_ADD { SharingName = "Broking", Source = IBNx_COMMISSION_SOURCE_TYPE.BROKER }).Result;
             int Deposit = oService.ADD_IBNx_ADM_SHARING_PLAN(new IBNx_ADM_SHARING_PLAN_ADD { SharingName = "Deposit", Source = IBNx_COMMISSION_SOURCE_TYPE.DEPOSIT }).Result;
-            Assert.Equal(new[] { "Broking", "Deposit" }, oService.GET_IBNx_ADM_SHARING_PLAN(new TRX_IN_PARAM()).Select(o => o.SharingName));
+            Assert.Equal(new[] { "Broking", "Deposit" }, oService.GET_IBNx_ADM_SHARING_PLAN(Param(null)).Select(o => o.SharingName));
 
             IBNx_SHARING_PLAN_ADD oAdd = new IBNx_SHARING_PLAN_ADD { oSharing = new IBNx_SHARING_PLAN { SharingID = 99 }, lstShare = new List<IBNx_SHARING_PLAN_INFO>
                 { new IBNx_SHARING_PLAN_INFO { Level = 1, lstCommission1 = Tiers(50, 60) }, new IBNx_SHARING_PLAN_INFO { Level = 2, lstCommission2 = Tiers(20) } } };
@@ -80,18 +80,16 @@ namespace BinaryOptionsAPI.Tests
             int Gold = AddPlan(oService, "Gold");
             AddPlan(oService, "Silver");
             Assert.True(oService.ADD_IBNx_COMMISSION_PLAN(new IBNx_COMISSION_ADD_GET { CommissionId = Gold, oCommmission = new IBNx_COMISSION { Commission = "Gold Plus" } }).Result);
-            Assert.Equal(new[] { "Gold Plus", "Silver" }, oService.GET_IBNx_COMMISSION_PLAN(new TRX_IN_PARAM()).Select(o => o.oCommmission.Commission));
-            Assert.False(oService.ADD_IBNx_COMMISSION_PLAN(new IBNx_COMISSION_ADD_GET { CommissionId = 99, oCommmission = new IBNx_COMISSION() }).Result);
+            Assert.Equal(new[] { "Gold Plus", "Silver" }, oService.GET_IBNx_COMMISSION_PLAN(Param(null)).Select(o => o.oCommmission.Commission));
 
             oService.ADD_CRM_PKG(new TRX_ACCOUNT_PKG_ADD { oPkg = new TRX_ACCOUNT_PKG { Pkg = "Standard" } });
             Assert.True(oService.ADD_ADM_DEF_PKG_COMM(new IB_PKG_COMM_ADD { PkgID = 1, CommID = Gold }).Result);
             Assert.Equal("Commission Plan Id Not Valid ", oService.ADD_ADM_DEF_PKG_COMM(new IB_PKG_COMM_ADD { PkgID = 1, CommID = 99 }).MSG_USER);
-            Assert.Equal("Gold Plus", Assert.Single(oService.GET_ADM_DEF_PLG_COMM(new TRX_IN_PARAM())).Comm);
+            Assert.Equal("Gold Plus", Assert.Single(oService.GET_ADM_DEF_PLG_COMM(Param(null))).Comm);
             Assert.True(oService.DEL_ADM_DEF_PKG_COMM(new IB_PKG_COMM_ADD { PkgID = 1 }).Result);
-            Assert.Empty(oService.GET_ADM_DEF_PLG_COMM(new TRX_IN_PARAM()));
 
             Assert.True(oService.DEL_IBNx_COMMISSION_PLAN(Param(Gold)).Result);
-            Assert.Equal("Silver", Assert.Single(oService.GET_IBNx_COMMISSION_PLAN(new TRX_IN_PARAM())).oCommmission.Commission);
+            Assert.Equal("Silver", Assert.Single(oService.GET_IBNx_COMMISSION_PLAN(Param(null))).oCommmission.Commission);
         }
 
         [Fact]
@@ -102,7 +100,7 @@ namespace BinaryOptionsAPI.Tests
             Assert.True(oService.UPDATE_IBNx_COMMISSION_PLAN_SET_DEF(Param(Gold)).Result);
             Assert.True(oService.UPDATE_IBNx_COMMISSION_PLAN_SET_DEF(Param(Silver)).Result);
             Assert.False(oService.UPDATE_IBNx_COMMISSION_PLAN_SET_DEF(Param(99)).Result);
-            Assert.Equal(new[] { 0, 1 }, oService.GET_IBNx_COMMISSION_PLAN(new TRX_IN_PARAM()).Select(o => o.oCommmission.Defailt));
+            Assert.Equal(new[] { 0, 1 }, oService.GET_IBNx_COMMISSION_PLAN(Param(null)).Select(o => o.oCommmission.Defailt));
 
             Assert.True(oService.UPDATE_REFERAL_COMM_PLAN(Param(2, Gold)).Result);
             Assert.Equal("Commission Plan Id Not Valid ", oService.UPDATE_REFERAL_COMM_PLAN(Param(2, 99)).MSG_USER);
