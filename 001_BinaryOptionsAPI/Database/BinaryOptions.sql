@@ -219,7 +219,8 @@ CREATE TABLE tbl_Profile_Account (
     [sWDraw] INT,
     [sAccount] INT,
     [CreatedBy] INT,
-    [CreatedOn] DATETIME
+    [CreatedOn] DATETIME,
+    [UpdatedOn] DATETIME
 );
 
 -- Area C: clients (profiles, one-time pins and reset codes, KYC documents, bank details)

@@ -127,5 +127,68 @@ namespace BinaryOptionsAPI.Tests
             Assert.True(oService.DEL_SELNENIX_DYNAMIC_SPREAD(new TRX_IN_PARAM { Reserve1 = "1" }).Result);
             Assert.Empty(oService.GET_SELNENIX_DYNAMIC_SPREAD(new TRX_IN_PARAM()));
         }
+
+        // Two clients with an account each; Bilal signed up with Asha's refer code; trades, a deposit, a receipt and a commission
+        static BinaryOptionsALL ServiceWithBusiness()
+        {
+            BinaryOptionsALL oService = ServiceFixture.NewService();
+            oService.ADD_CRM_SETTINGS(new TRX_MST_SETTINGS { oSignupMode = SIGNUP_MODE.WITHOUT_VERIFY });
+            oService.ADD_CRM_MANAGER(new TRX_MANAGER { ManagerIndex = 1, ManagerID = 900, Password = "mgr", Server = "live.mt4.test", oDemo = DEMO_LIVE.LIVE });
+            oService.ADD_CRM_PKG(new TRX_ACCOUNT_PKG_ADD { oPkg = new TRX_ACCOUNT_PKG { Pkg = "Standard", Manager = 1, Group = "std" } });
+            oService.MAKE_USER_SIGNUP(new TRX_USER_SIGNUP { First = "Asha", Email = "asha@clients.test" });
+            oService.MAKE_USER_SIGNUP(new TRX_USER_SIGNUP { First = "Bilal", Email = "bilal@clients.test", AgentCode = oService.GET_USER_INFO(1).ReferCode });
+            long Asha = oService.OPEN_ACCOUNT(new TRX_OPEN_ACCOUNT { Plan = 1, Profile = 1 }).Account, Bilal = oService.OPEN_ACCOUNT(new TRX_OPEN_ACCOUNT { Plan = 1, Profile = 2 }).Account;
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(ServiceFixture.Folder, "trades.csv"), new[] {
+                Asha + ",1,EURUSD,buy,1.5,2026-11-02 10:00:00,1.08,2026-11-02 12:00:00,1.09,750",
+                Asha + ",2,XAUUSD,sell,0.5,2026-11-03 09:00:00,2650,2026-11-03 10:00:00,2660,-500",
+                Bilal + ",3,EURUSD,sell,4,2026-11-03 08:00:00,1.08,2026-11-03 09:00:00,1.079,400" });
+            oService.MAKE_DEPOIST_BALANCE(Asha, 1000, "wire", 1);
+            oService.ADD_ADM_ACCOUNT_TYPE(new CMT_ADM_ACT_TYPE { Name = "USD Wallet", Tag = "USD", Currency = "USD" });
+            oService.OPEN_AN_ACCOUNT(new CMT_OPEN_ACCOUNT { Profile = 1, TypeID = 1 });
+            oService.ADD_ADM_DEPT_SOURCE(new TRX_DEPT_SOURCE_ADD { oSource = new TRX_DEPT_SOURCE { DeptName = "USDT", ExchRate = 1 } });
+            oService.ADD_CLNT_RECEIPT(new DEPT_TRANS_RECEIPT_ADD { oReceipt = new TRX_TRANS_RECEIPT { UserID = 1, DeptSourceID = 1, Amount = 400 } });
+            oService.UPDATE_DEPT_RECEIPT(new TRX_TRANS_RECEIPT_STATUS { PayID = 1, Status = STATUS.ACTIVE });
+            oService.ADD_IB_COMM(new TRX_IB_EARN_ADD { Profile = 1, oEarn = new TRX_IB_EARN { Comm = 12.5, From = (int)Bilal } });
+            return oService;
+        }
+
+        [Fact]
+        public void DashboardsSumWhatTheServiceHolds()
+        {
+            BinaryOptionsALL oService = ServiceWithBusiness();
+            ADM_STAT_DSH oDsh = oService.GET_ADM_STAT_DSH(new ADM_DSH_CONFIG { dtFrom = "2026-11-01 00:00:00", dtTo = "2100-01-01 00:00:00" });
+            Assert.Equal(new double[] { 6, 1150, -500, 650 }, new[] { oDsh.oOvl_Trade.Lt, oDsh.oOvl_Trade.Pr, oDsh.oOvl_Trade.Ls, oDsh.oOvl_Trade.PL });
+            Assert.Equal(1000, oDsh.a_Dept_All);
+            Assert.Equal(400, oDsh.w_Dept_All);
+            Assert.Equal(2, oDsh.a_Act_All);
+            Assert.Equal(new double[] { 1, 12.5 }, new[] { oDsh.oOvl_IB.Usr, oDsh.oOvl_IB.Cm });
+            Assert.Equal(6, oDsh.lst_PL.Count);
+            Assert.Equal(400, oService.GET_ADM_STAT_DSH(new ADM_DSH_CONFIG { dtFrom = "2026-11-03 00:00:00", dtTo = "2026-11-03 23:59:59" }).oOvl_Trade.Pr);
+
+            ADM_STAT_DSH_v2 oDsh2 = oService.GET_ADM_STAT_DSH_v2(new TRX_IN_PARAM());
+            Assert.Equal(new[] { 2, 2, 1, 2 }, new[] { oDsh2.TtlUsers, oDsh2.TdyUsr, oDsh2.TtlIBs, oDsh2.TdyOpen });
+            Assert.Equal(new double[] { 400, 12.5 }, new[] { oDsh2.ttlDept_W, oDsh2.TtlComm });
+            Assert.Equal(7, oDsh2.lstDpt_WDraw.Count);
+
+            long Asha = oService.GET_PROFILE_ACCOUNT(new TRX_IN_PARAM { Reserve1 = "1" })[0].Account;
+            CLNT_STAT_CHRT_ALL oChart = oService.GET_CLNT_DSH_CHRT(new CLNT_STAT_FILTER { Account = Asha, dtFrom = "2026-11-01 00:00:00" });
+            Assert.Equal(new double[] { 1250, 250, 2, 1000 }, new[] { oChart.Bl, oChart.Pl, oChart.Lt, oChart.Dr });
+            Assert.Equal(new double[] { 750, 250, 1250 }, oChart.lstChart.ConvertAll(oDay => oDay.Bi));
+        }
+
+        [Fact]
+        public void PerformersAreRankedByTheMeasureAsked()
+        {
+            BinaryOptionsALL oService = ServiceWithBusiness();
+            List<TRX_STAT_PERFORMER> lstPL = oService.GET_RISK_MANAGER_PERFORMER(new TRX_PERFORMER_GET { Cnt = 5, oType = TRX_STAT_PERFORM_TYPE.PROFIT_LOSS, dtTm = "2026-11-01 00:00:00" });
+            Assert.Equal(new[] { "Bilal", "Asha" }, lstPL.ConvertAll(oPerformer => oPerformer.oUserSnap.Name));
+            Assert.Equal(new[] { 400.0, 250 }, lstPL.ConvertAll(oPerformer => oPerformer.Value1));
+            TRX_STAT_PERFORMER oLots = Assert.Single(oService.GET_RISK_MANAGER_PERFORMER(new TRX_PERFORMER_GET { Cnt = 1, oType = TRX_STAT_PERFORM_TYPE.LOT, dtTm = "2026-11-01 00:00:00" }));
+            Assert.Equal(4, oLots.Value1);
+            Assert.Equal("Asha", oService.GET_RISK_MANAGER_PERFORMER(new TRX_PERFORMER_GET { oType = TRX_STAT_PERFORM_TYPE.DEPT })[0].oUserSnap.Name);
+
+            TRX_STAT_PERFORM_DAILY oDaily = oService.GET_RISK_MANAGER_PERFORMER_DAILY(new TRX_PERFORMER_GET { Cnt = 5, oType = TRX_STAT_PERFORM_TYPE.PROFIT_LOSS, dtTm = "2026-11-02 00:00:00" });
+            Assert.Equal(750, Assert.Single(oDaily.lPerform).Value1);
+        }
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using MT4Server;
 using System.Data.SqlClient;
 using StructNxLib;
 using StructCRMLib;
@@ -12,19 +14,125 @@ namespace Tradersoom
         #region ADM_DSH
         public StructCRMLib.ADM_STAT_DSH GET_ADM_STAT_DSH(StructCRMLib.ADM_DSH_CONFIG oConfig)
         {
-            throw new NotImplementedException();
+            ADM_STAT_DSH oRet = new ADM_STAT_DSH();
+            try
+            {
+                DateTime dtFrom = TimeOf(oConfig.dtFrom, DateTime.MinValue), dtTo = TimeOf(oConfig.dtTo, DateTime.Now.ToUniversalTime()), dtToday = DateTime.Now.ToUniversalTime().Date;
+                List<Tuple<int, long, TradeRecord>> lstHistory = AllHistory(dtFrom < dtToday ? dtFrom : dtToday, DateTime.MaxValue);
+                Func<DateTime, DateTime, IEnumerable<TradeRecord>> In = (dtStart, dtEnd) => lstHistory.Select(oItem => oItem.Item3).Where(oTrade => oTrade.CloseTime >= dtStart && oTrade.CloseTime <= dtEnd);
+                oRet.w_Dept_All = WalletSum(true, dtFrom, dtTo);
+                oRet.w_WDraw_All = WalletSum(false, dtFrom, dtTo);
+                oRet.a_Act_All = CountOf("Select count(*) from tbl_Profile_Account with (nolock) where [sAccount] = 1", DateTime.MinValue);
+                oRet.a_INAct_All = CountOf("Select count(*) from tbl_Profile_Account with (nolock) where [sAccount] <> 1", DateTime.MinValue);
+                oRet.a_Act_Ty = CountOf("Select count(*) from tbl_Profile_Account with (nolock) where [sAccount] = 1 and [CreatedOn] >= @dtFrom", dtToday);
+                oRet.a_INAct_Ty = CountOf("Select count(*) from tbl_Profile_Account with (nolock) where [sAccount] <> 1 and [CreatedOn] >= @dtFrom", dtToday);
+                oRet.a_Dept_All = In(dtFrom, dtTo).Where(oTrade => oTrade.Cmd == "balance" && oTrade.Profit > 0).Sum(oTrade => oTrade.Profit);
+                oRet.a_WDraw_All = Math.Abs(In(dtFrom, dtTo).Where(oTrade => oTrade.Cmd == "balance" && oTrade.Profit < 0).Sum(oTrade => oTrade.Profit));
+                oRet.a_Dept_Ty = In(dtToday, DateTime.MaxValue).Where(oTrade => oTrade.Cmd == "balance" && oTrade.Profit > 0).Sum(oTrade => oTrade.Profit);
+                oRet.a_WDraw_Ty = Math.Abs(In(dtToday, DateTime.MaxValue).Where(oTrade => oTrade.Cmd == "balance" && oTrade.Profit < 0).Sum(oTrade => oTrade.Profit));
+                oRet.oOvl_Trade = TradeStat(In(dtFrom, dtTo));
+                oRet.oDaily_Trade = TradeStat(In(dtToday, DateTime.MaxValue));
+                oRet.oOvl_IB = new ADM_STAT_IB { Usr = CountOf("Select count(distinct [ReferBy]) from tbl_User_Profile with (nolock) where [ReferBy] > 0", DateTime.MinValue), Lt = IBSum("[Lot]", "tbl_IB_SubIB_Earn", dtFrom, dtTo), Cm = IBSum("[Comm]", "tbl_IB_Earn", dtFrom, dtTo) };
+                oRet.oDaily_IB = new ADM_STAT_IB { Usr = CountOf("Select count(distinct [Profile]) from tbl_IB_Earn with (nolock) where [CreatedOn] >= @dtFrom", dtToday), Lt = IBSum("[Lot]", "tbl_IB_SubIB_Earn", dtToday, DateTime.MaxValue), Cm = IBSum("[Comm]", "tbl_IB_Earn", dtToday, DateTime.MaxValue) };
+                oRet.lst_PL = new List<ADM_STAT_PL>();
+                oRet.lst_DW = new List<ADM_STAT_DW>();
+                oRet.lst_Comm = new List<ADM_STAT_COMM>();
+                lstHistory = AllHistory(new DateTime(dtToday.Year, dtToday.Month, 1).AddMonths(-5), DateTime.MaxValue);
+                for (DateTime dtMonth = new DateTime(dtToday.Year, dtToday.Month, 1).AddMonths(-5); dtMonth <= dtToday; dtMonth = dtMonth.AddMonths(1))
+                {
+                    ADM_STAT_TRADE oTrade = TradeStat(In(dtMonth, dtMonth.AddMonths(1).AddTicks(-1)));
+                    TIMESTAMP_INFO oTm = new TIMESTAMP_INFO { Timestamp = dtMonth.ToString("yyyy-MM-dd HH:mm:ss") };
+                    oRet.lst_PL.Add(new ADM_STAT_PL { PL = oTrade.PL, Pr = oTrade.Pr, Ls = oTrade.Ls, Lt = oTrade.Lt, Tm = oTm });
+                    oRet.lst_DW.Add(new ADM_STAT_DW { DP = WalletSum(true, dtMonth, dtMonth.AddMonths(1).AddTicks(-1)), WD = WalletSum(false, dtMonth, dtMonth.AddMonths(1).AddTicks(-1)), Tm = oTm });
+                    oRet.lst_Comm.Add(new ADM_STAT_COMM { Cm = IBSum("[Comm]", "tbl_IB_Earn", dtMonth, dtMonth.AddMonths(1).AddTicks(-1)), Tm = oTm });
+                }
+            }
+            catch (Exception Excp)
+            {
+                oLogMsg.logMsg("GET_ADM_STAT_DSH " + Excp.Message.ToString(), LogItemSeverity.ERROR);
+            }
+            return oRet;
         }
 
         public StructCRMLib.CLNT_STAT_CHRT_ALL GET_CLNT_DSH_CHRT(StructCRMLib.CLNT_STAT_FILTER oFilter)
         {
-            throw new NotImplementedException();
+            CLNT_STAT_CHRT_ALL oRet = new CLNT_STAT_CHRT_ALL();
+            oRet.lstChart = new List<CLNT_STAT_CHRT>();
+            try
+            {
+                DateTime dtFrom = TimeOf(oFilter.dtFrom, DateTime.MinValue).Date, dtTo = TimeOf(oFilter.dtTo, DateTime.MaxValue);
+                MQ_ACCOUNT_INFO oInfo = GET_ACCOUNT_INFO(oFilter.Account);
+                oRet.Bl = oInfo.Balance;
+                oRet.Eq = oInfo.Equity;
+                oRet.Le = oInfo.Leverage;
+                oRet.r_Pl = Math.Round(oInfo.Equity - oInfo.Balance, 2);
+                List<TradeRecord> lstHistory = History(oFilter.Account, DateTime.MinValue.ToString("yyyy-MM-dd HH:mm:ss"), dtTo.ToString("yyyy-MM-dd HH:mm:ss"), 0);
+                // Dr: the money moved in and out (balance operations); Bi: the balance at the end of the day
+                Func<IEnumerable<TradeRecord>, CLNT_STAT_CHRT> Chart = lstDay =>
+                {
+                    ADM_STAT_TRADE oTrade = TradeStat(lstDay);
+                    return new CLNT_STAT_CHRT { Pl = oTrade.PL, Pr = oTrade.Pr, Ls = oTrade.Ls, Lt = oTrade.Lt, Dr = lstDay.Where(oDay => oDay.Cmd == "balance").Sum(oDay => oDay.Profit) };
+                };
+                CLNT_STAT_CHRT oAll = Chart(lstHistory.Where(oTrade => oTrade.CloseTime >= dtFrom));
+                oRet.Lt = oAll.Lt;
+                oRet.Dr = oAll.Dr;
+                oRet.Pr = oAll.Pr;
+                oRet.Ls = oAll.Ls;
+                oRet.Pl = oAll.Pl;
+                foreach (IGrouping<DateTime, TradeRecord> oDay in lstHistory.Where(oTrade => oTrade.CloseTime >= dtFrom).GroupBy(oTrade => oTrade.CloseTime.Date))
+                {
+                    CLNT_STAT_CHRT oChart = Chart(oDay);
+                    oChart.Bi = oChart.Eq = Math.Round(lstHistory.Where(oTrade => oTrade.CloseTime < oDay.Key.AddDays(1)).Sum(oTrade => oTrade.Profit), 2);
+                    oChart.Tm = new TIMESTAMP_INFO { Timestamp = oDay.Key.ToString("yyyy-MM-dd HH:mm:ss") };
+                    oRet.lstChart.Add(oChart);
+                }
+            }
+            catch (Exception Excp)
+            {
+                oLogMsg.logMsg("GET_CLNT_DSH_CHRT " + Excp.Message.ToString(), LogItemSeverity.ERROR);
+            }
+            return oRet;
         }
         #endregion
 
         #region ADM_STAT_DASH
         public StructCRMLib.ADM_STAT_DSH_v2 GET_ADM_STAT_DSH_v2(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            throw new NotImplementedException();
+            ADM_STAT_DSH_v2 oRet = new ADM_STAT_DSH_v2();
+            try
+            {
+                // Reserve1 and Reserve2: the window of the per-day lists, the last seven days when empty
+                DateTime dtToday = DateTime.Now.ToUniversalTime().Date, dtFrom = TimeOf(oParam.Reserve1, dtToday.AddDays(-6)).Date, dtTo = TimeOf(oParam.Reserve2, dtToday);
+                oRet.TtlUsers = CountOf("Select count(*) from tbl_User_Profile with (nolock)", DateTime.MinValue);
+                oRet.TdyUsr = CountOf("Select count(*) from tbl_User_Profile with (nolock) where [CreatedOn] >= @dtFrom", dtToday);
+                oRet.PendingUsr = CountOf("Select count(*) from tbl_User_Profile with (nolock) where [Status_KYC] = 3", DateTime.MinValue);
+                oRet.ActiveUsr = CountOf("Select count(*) from tbl_User_Profile with (nolock) where [Status_Login] = 1", DateTime.MinValue);
+                oRet.ttlDept_W = WalletSum(true, DateTime.MinValue, DateTime.MaxValue);
+                oRet.tdyDept_W = WalletSum(true, dtToday, DateTime.MaxValue);
+                oRet.ttlWDraw_W = WalletSum(false, DateTime.MinValue, DateTime.MaxValue);
+                oRet.tdyWDraw_W = WalletSum(false, dtToday, DateTime.MaxValue);
+                oRet.TtlIBs = CountOf("Select count(distinct [ReferBy]) from tbl_User_Profile with (nolock) where [ReferBy] > 0", DateTime.MinValue);
+                oRet.TtlBusiness = IBSum("[Comm]", "tbl_IB_SubIB_Earn", DateTime.MinValue, DateTime.MaxValue);
+                oRet.TtlComm = IBSum("[Comm]", "tbl_IB_Earn", DateTime.MinValue, DateTime.MaxValue);
+                oRet.TdyComm = IBSum("[Comm]", "tbl_IB_Earn", dtToday, DateTime.MaxValue);
+                oRet.TdyOpen = CountOf("Select count(*) from tbl_Profile_Account with (nolock) where [CreatedOn] >= @dtFrom", dtToday);
+                oRet.TdyClose = CountOf("Select count(*) from tbl_Profile_Account with (nolock) where [sAccount] <> 1 and [UpdatedOn] >= @dtFrom", dtToday);
+                oRet.oLst = new TIMESTAMP_INFO { Timestamp = DateTime.Now.ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss") };
+                oRet.lstDpt_WDraw = new List<ADM_STAT_DSH_D_W>();
+                oRet.lstLot = new List<ADM_STAT_DSH_Lot>();
+                List<Tuple<int, long, TradeRecord>> lstHistory = AllHistory(dtFrom, dtTo.Date.AddDays(1).AddTicks(-1));
+                for (DateTime dtDay = dtFrom; dtDay <= dtTo; dtDay = dtDay.AddDays(1))
+                {
+                    TIMESTAMP_INFO oTm = new TIMESTAMP_INFO { Timestamp = dtDay.ToString("yyyy-MM-dd HH:mm:ss") };
+                    oRet.lstDpt_WDraw.Add(new ADM_STAT_DSH_D_W { Dept = WalletSum(true, dtDay, dtDay.AddDays(1).AddTicks(-1)), WDraw = WalletSum(false, dtDay, dtDay.AddDays(1).AddTicks(-1)), oTmL = oTm });
+                    oRet.lstLot.Add(new ADM_STAT_DSH_Lot { Lt = TradeStat(lstHistory.Select(oItem => oItem.Item3).Where(oTrade => oTrade.CloseTime.Date == dtDay)).Lt, oTmL = oTm });
+                }
+            }
+            catch (Exception Excp)
+            {
+                oLogMsg.logMsg("GET_ADM_STAT_DSH_v2 " + Excp.Message.ToString(), LogItemSeverity.ERROR);
+            }
+            return oRet;
         }
         #endregion
 
@@ -339,12 +447,32 @@ namespace Tradersoom
         #region RISK MANAGEMENT
         public TRX_STAT_PERFORM_DAILY GET_RISK_MANAGER_PERFORMER_DAILY(TRX_PERFORMER_GET oRept)
         {
-            throw new NotImplementedException();
+            TRX_STAT_PERFORM_DAILY oRet = new TRX_STAT_PERFORM_DAILY();
+            try
+            {
+                DateTime dtDay = TimeOf(oRept.dtTm, DateTime.Now.ToUniversalTime()).Date;
+                oRet.oTm = new TIMESTAMP_INFO { Timestamp = dtDay.ToString("yyyy-MM-dd HH:mm:ss") };
+                oRet.lPerform = Performers(oRept, dtDay, dtDay.AddDays(1).AddTicks(-1));
+            }
+            catch (Exception Excp)
+            {
+                oLogMsg.logMsg("GET_RISK_MANAGER_PERFORMER_DAILY " + Excp.Message.ToString(), LogItemSeverity.ERROR);
+            }
+            return oRet;
         }
 
         public List<TRX_STAT_PERFORMER> GET_RISK_MANAGER_PERFORMER(TRX_PERFORMER_GET oRept)
         {
-            throw new NotImplementedException();
+            List<TRX_STAT_PERFORMER> oRet = new List<TRX_STAT_PERFORMER>();
+            try
+            {
+                oRet = Performers(oRept, TimeOf(oRept.dtTm, DateTime.MinValue), DateTime.MaxValue);
+            }
+            catch (Exception Excp)
+            {
+                oLogMsg.logMsg("GET_RISK_MANAGER_PERFORMER " + Excp.Message.ToString(), LogItemSeverity.ERROR);
+            }
+            return oRet;
         }
 
         public Ret_BOOL ADD_SELNENIX_SYMBOL(SELNENIX_SYMBOL_ADD oSymbol)
@@ -387,6 +515,58 @@ namespace Tradersoom
                 oLogMsg.logMsg("GET_SELNENIX_SYMBOLS " + Excp.Message.ToString(), LogItemSeverity.ERROR);
             }
             return oRet;
+        }
+        #endregion
+
+        #region REPORT HELPERS
+        // Every linked account's closed trades and balance operations between two times: (profile, account, record)
+        private List<Tuple<int, long, TradeRecord>> AllHistory(DateTime dtFrom, DateTime dtTo)
+        {
+            List<Tuple<int, long, int>> lstAccount = new List<Tuple<int, long, int>>();
+            ReadRows("Select [Profile], [Account], [ManagerIndex] from tbl_Profile_Account with (nolock)", oReader =>
+                lstAccount.Add(Tuple.Create(Convert.ToInt32(oReader.GetValue(0)), Convert.ToInt64(oReader.GetValue(1)), Convert.ToInt32(oReader.GetValue(2)))));
+            return lstAccount.SelectMany(oAccount => AccountManager(oAccount.Item2, oAccount.Item3).TradesUserHistory((int)oAccount.Item2, dtFrom, dtTo)
+                .Select(oTrade => Tuple.Create(oAccount.Item1, oAccount.Item2, oTrade))).ToList();
+        }
+
+        // Lots, profit, loss and their sum of the trades among lstTrades
+        private static ADM_STAT_TRADE TradeStat(IEnumerable<TradeRecord> lstTrades)
+        {
+            List<TradeRecord> lstTrade = lstTrades.Where(oTrade => oTrade.Cmd != "balance").ToList();
+            return new ADM_STAT_TRADE { Lt = Math.Round(lstTrade.Sum(oTrade => oTrade.Lots), 2), Pr = Math.Round(lstTrade.Where(oTrade => oTrade.Profit > 0).Sum(oTrade => oTrade.Profit), 2),
+                Ls = Math.Round(lstTrade.Where(oTrade => oTrade.Profit < 0).Sum(oTrade => oTrade.Profit), 2), PL = Math.Round(lstTrade.Sum(oTrade => oTrade.Profit), 2) };
+        }
+
+        private int CountOf(String sSQL, DateTime dtFrom)
+        {
+            return Convert.ToInt32(ExecScalar(sSQL, "@dtFrom", dtFrom));
+        }
+
+        // Approved deposit receipts (bDept) or approved withdrawal requests of the wallets between two times
+        private double WalletSum(bool bDept, DateTime dtFrom, DateTime dtTo)
+        {
+            return Convert.ToDouble(ExecScalar(bDept ? "Select coalesce(sum([AmountUSD]), 0) from tbl_Dept_Receipt with (nolock) where [Status] = 1 and [UpdatedOn] >= @dtFrom and [UpdatedOn] <= @dtTo"
+                : "Select coalesce(sum([Amount]), 0) from tbl_Wdraw_Req with (nolock) where [Status] = 1 and [CreatedOn] >= @dtFrom and [CreatedOn] <= @dtTo", "@dtFrom", dtFrom, "@dtTo", dtTo));
+        }
+
+        private double IBSum(String sColumn, String sTable, DateTime dtFrom, DateTime dtTo)
+        {
+            return Convert.ToDouble(ExecScalar("Select coalesce(sum(" + sColumn + "), 0) from " + sTable + " with (nolock) where [CreatedOn] >= @dtFrom and [CreatedOn] <= @dtTo", "@dtFrom", dtFrom, "@dtTo", dtTo));
+        }
+
+        // The top Cnt accounts by the measure oType names: profit/loss (Value2 profit, Value3 loss), lots, deposits or withdrawals
+        private List<TRX_STAT_PERFORMER> Performers(TRX_PERFORMER_GET oRept, DateTime dtFrom, DateTime dtTo)
+        {
+            return AllHistory(dtFrom, dtTo).GroupBy(oItem => Tuple.Create(oItem.Item1, oItem.Item2)).Select(oAccount =>
+            {
+                IEnumerable<TradeRecord> lstRecord = oAccount.Select(oItem => oItem.Item3);
+                ADM_STAT_TRADE oTrade = TradeStat(lstRecord);
+                double Dept = lstRecord.Where(oItem => oItem.Cmd == "balance" && oItem.Profit > 0).Sum(oItem => oItem.Profit), WDraw = Math.Abs(lstRecord.Where(oItem => oItem.Cmd == "balance" && oItem.Profit < 0).Sum(oItem => oItem.Profit));
+                TRX_STAT_PERFORMER oPerformer = new TRX_STAT_PERFORMER { Account = oAccount.Key.Item2, Value2 = oTrade.Pr, Value3 = oTrade.Ls };
+                oPerformer.Value1 = oRept.oType == TRX_STAT_PERFORM_TYPE.LOT ? oTrade.Lt : oRept.oType == TRX_STAT_PERFORM_TYPE.DEPT ? Dept : oRept.oType == TRX_STAT_PERFORM_TYPE.WDRAW ? WDraw : oTrade.PL;
+                oPerformer.oUserSnap = new TRX_USER_SNAP { UserID = oAccount.Key.Item1, Name = (ProfileValue("[First]", oAccount.Key.Item1) + " " + ProfileValue("[Last]", oAccount.Key.Item1)).Trim(), Email = Convert.ToString(ProfileValue("[Email]", oAccount.Key.Item1)) };
+                return oPerformer;
+            }).OrderByDescending(oPerformer => oPerformer.Value1).Take(oRept.Cnt > 0 ? oRept.Cnt : int.MaxValue).ToList();
         }
         #endregion
     }

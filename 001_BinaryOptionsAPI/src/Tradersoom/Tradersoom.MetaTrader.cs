@@ -158,8 +158,8 @@ namespace Tradersoom
             oRet.Result = false;
             try
             {
-                if (ExecSQL("Update tbl_Profile_Account set [sTrade] = @sTrade, [sDept] = @sDept, [sWDraw] = @sWDraw, [sAccount] = @sAccount where [Account] = @Account",
-                    "@sTrade", (int)oStatus.sTrade, "@sDept", (int)oStatus.sDept, "@sWDraw", (int)oStatus.sWDraw, "@sAccount", (int)oStatus.sAccount, "@Account", oStatus.Account) <= 0)
+                if (ExecSQL("Update tbl_Profile_Account set [sTrade] = @sTrade, [sDept] = @sDept, [sWDraw] = @sWDraw, [sAccount] = @sAccount, [UpdatedOn] = @dtTime where [Account] = @Account", "@sTrade", (int)oStatus.sTrade,
+                    "@sDept", (int)oStatus.sDept, "@sWDraw", (int)oStatus.sWDraw, "@sAccount", (int)oStatus.sAccount, "@dtTime", DateTime.Now.ToUniversalTime(), "@Account", oStatus.Account) <= 0)
                     oRet.MSG_USER = "Account Not Found ";
                 else
                     oRet = UpdateUser(oStatus.Account, 0, oUser =>
