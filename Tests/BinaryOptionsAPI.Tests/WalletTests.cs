@@ -48,6 +48,7 @@ namespace BinaryOptionsAPI.Tests
             long LedgerID = oService.ADD_USER_LEDGER(new CMT_USER_TRANS { AccountID = 2, CrDr = 1, Amount = 200, Remark = "bonus" }).Result;
             Assert.Equal(0, Balance(oService, 2));
             Assert.Equal(200, oService.GET_USER_ACCOUNT_BY_TAG(2, "USD").Pending);
+            Assert.Equal(200, Assert.Single(oService.SEARCH_WLT_PROFILES(new TRX_IN_PARAM { Reserve1 = "bilal" })).Pending);
             Assert.True(oService.UPDATE_LEDGER_ENTRY_STATUS("", (int)LedgerID, CMT_STATUS.SUCCESS).Result);
             Assert.False(oService.UPDATE_LEDGER_ENTRY_STATUS("", (int)LedgerID, CMT_STATUS.REJECTED).Result);
             Assert.Equal(200, Balance(oService, 2));

@@ -428,6 +428,16 @@ namespace Tradersoom
                     oUser.Email = Convert.ToString(oReader.GetValue(2));
                     oRet.Add(oUser);
                 }, "@Text", "%" + oParam.Reserve1 + "%");
+                // the profile's first wallet account, if it has one
+                foreach (TRX_WLT_FILTER_USER oUser in oRet)
+                {
+                    CMT_USER_ACCOUNT_INFO oWallet = ReadWallets(" where a.[Profile] = @Profile", "@Profile", oUser.Profile).FirstOrDefault();
+                    if (oWallet == null)
+                        continue;
+                    oUser.Account = oWallet.AccountID.ToString();
+                    oUser.Balance = oWallet.Balance;
+                    oUser.Pending = oWallet.Pending;
+                }
             }
             catch (Exception Excp)
             {
