@@ -201,7 +201,9 @@ namespace BinaryOptionsAPI.Tests
             KYC_DOC_INFO oID = new KYC_DOC_INFO { DocType = "ID", Content = "aWQ=" }, oAddr = new KYC_DOC_INFO { DocType = "ADDR", Content = "YWRkcg==" };
             Assert.True(oService.UPLOAD_KYC_DOC(new KYC_DOC { Profile = Ann, lstDoc = new List<KYC_DOC_INFO> { oID, oAddr } }).Result);
             Assert.Equal(STATUS.PENDING, oService.GET_USER_INFO(Ann).Status_KYC);
-            Assert.True(oService.UPDATE_KYC_DOC_STATUS(new KYC_DOC_INFO { Profile = Ann, Status = STATUS.ACTIVE }).Result);
+            Assert.True(oService.UPDATE_KYC_DOC_STATUS(new KYC_DOC_INFO { Profile = Ann, DocType = "ID", Status = STATUS.ACTIVE }).Result);
+            Assert.Equal(STATUS.PENDING, oService.GET_USER_INFO(Ann).Status_KYC);
+            Assert.True(oService.UPDATE_KYC_DOC_STATUS(new KYC_DOC_INFO { Profile = Ann, DocType = "ADDR", Status = STATUS.ACTIVE }).Result);
 
             KYC_DOC oDoc = oService.GET_USER_KYC_INFO(new KYC_INFO { Profile = Ann });
             Assert.Equal(new[] { "ID:aWQ=:ACTIVE", "ADDR:YWRkcg==:ACTIVE" }, oDoc.lstDoc.Select(o => o.DocType + ":" + o.Content + ":" + o.Status));

@@ -156,11 +156,12 @@ namespace BinaryOptionsAPI.Tests
         public void DashboardsSumWhatTheServiceHolds()
         {
             BinaryOptionsALL oService = ServiceWithBusiness();
+            oService.UPDATE_ACCOUNT_STATUS(new ACCOUNT_STATUS { Account = oService.GET_PROFILE_ACCOUNT(new TRX_IN_PARAM { Reserve1 = "2" })[0].Account, sTrade = ENABLE_DISABLE.ENABLE, sAccount = ENABLE_DISABLE.DISABLE });
             ADM_STAT_DSH oDsh = oService.GET_ADM_STAT_DSH(new ADM_DSH_CONFIG { dtFrom = "2026-11-01 00:00:00", dtTo = "2100-01-01 00:00:00" });
             Assert.Equal(new double[] { 6, 1150, -500, 650 }, new[] { oDsh.oOvl_Trade.Lt, oDsh.oOvl_Trade.Pr, oDsh.oOvl_Trade.Ls, oDsh.oOvl_Trade.PL });
             Assert.Equal(1000, oDsh.a_Dept_All);
             Assert.Equal(400, oDsh.w_Dept_All);
-            Assert.Equal(2, oDsh.a_Act_All);
+            Assert.Equal(new[] { 2, 0, 2, 0 }, new[] { oDsh.a_Act_All, oDsh.a_INAct_All, oDsh.a_Act_Ty, oDsh.a_INAct_Ty });
             Assert.Equal(new double[] { 1, 12.5 }, new[] { oDsh.oOvl_IB.Usr, oDsh.oOvl_IB.Cm });
             Assert.Equal(6, oDsh.lst_PL.Count);
             Assert.Equal(400, oService.GET_ADM_STAT_DSH(new ADM_DSH_CONFIG { dtFrom = "2026-11-03 00:00:00", dtTo = "2026-11-03 23:59:59" }).oOvl_Trade.Pr);

@@ -54,13 +54,13 @@ namespace BinaryOptionsAPI.Tests
             Assert.Equal(100, oReceipt.oReceipt.AmountUSD);
             Assert.Equal(STATUS.PENDING, oReceipt.oReceipt.Status);
 
-            Assert.True(oService.UPDATE_DEPT_RECEIPT(new TRX_TRANS_RECEIPT_STATUS { PayID = 1, Status = STATUS.ACTIVE }).Result);
+            Assert.True(oService.UPDATE_DEPT_RECEIPT(new TRX_TRANS_RECEIPT_STATUS { PayID = 1, Status = STATUS.ACTIVE, Amount = 90 }).Result);
             Assert.False(oService.UPDATE_DEPT_RECEIPT(new TRX_TRANS_RECEIPT_STATUS { PayID = 1, Status = STATUS.ACTIVE }).Result);
             Assert.False(oService.UPDATE_DEPT_RECEIPT_STATUS(new TRX_TRANS_RECEIPT_STATUS_v2 { PayID = 1, Status = STATUS.REJECTED }).Result);
             Assert.True(oService.UPDATE_DEPT_RECEIPT_STATUS(new TRX_TRANS_RECEIPT_STATUS_v2 { PayID = 2, Status = STATUS.REJECTED }).Result);
-            Assert.Equal(100, Balance(oService));
+            Assert.Equal(90, Balance(oService));
             Assert.True(oService.ADD_DEPT_MANUAL_RECEIPT(new TRX_TRANS_RECEIPT_ADD { oReceipt = new TRX_TRANS_RECEIPT { UserID = 1, DeptSourceID = 2, Amount = 50 } }).Result);
-            Assert.Equal(150, Balance(oService));
+            Assert.Equal(140, Balance(oService));
 
             TRX_TRANS_RECEIPT_GET_ALL oAll = oService.GET_ADM_RECEIPT(new FILTER_INFO { Initial = 0, MaxCount = 1 });
             Assert.Equal(3, oAll.Count);
@@ -68,6 +68,7 @@ namespace BinaryOptionsAPI.Tests
             TRX_STAT_DEPT_SRC_GET oStat = oService.GET_ADM_CLNT_RECEIPT_BY_SRC(new TRX_IN_PARAM { Reserve1 = "2" });
             Assert.Equal(new[] { 1, 0, 1 }, new[] { oStat.SuccessCnt, oStat.PendingCnt, oStat.RejectCnt });
             Assert.Equal(250, oStat.RejectAmt);
+            Assert.Equal(90, oService.GET_ADM_CLNT_RECEIPT_BY_SRC(new TRX_IN_PARAM { Reserve1 = "1" }).SuccessAmt);
         }
 
         [Fact]

@@ -63,6 +63,10 @@ namespace BinaryOptionsAPI.Tests
             Assert.Equal(2, oService.GET_ADM_LEDGER_BY_TAG(new WLT_FILTER_INFO { Tag = "USD", Status = CMT_STATUS.SUCCESS }).Count);
             Assert.True(oService.DEL_LEDGER_ENTRY("", (int)LedgerID).Result);
             Assert.Equal(0, Balance(oService, 2));
+
+            oService.ADD_USER_LEDGER(new CMT_USER_TRANS { AccountID = 1, CrDr = 1, Amount = 500 });
+            oService.ADD_USER_LEDGER(new CMT_USER_TRANS { AccountID = 1, CrDr = 2, Amount = 900 });
+            Assert.Equal("Insufficient Balance ", oService.ADD_USER_LEDGER(new CMT_USER_TRANS { AccountID = 1, CrDr = 2, Amount = 150 }).MSG_USER);
         }
 
         [Fact]
@@ -85,7 +89,7 @@ namespace BinaryOptionsAPI.Tests
         [Fact]
         public void ManualTransferToTradingAccountWaitsUntilSettledAndDisabledKindIsRefused()
         {
-            BinaryOptionsALL oService = ServiceWithWallets(new TRX_MST_SETTINGS { FT_A2A = ENABLE_DISABLE.ENABLE, oA2A_ExecType = AUTO_MANUAL.MANUAL });
+            BinaryOptionsALL oService = ServiceWithWallets(new TRX_MST_SETTINGS { FT_A2A = ENABLE_DISABLE.ENABLE, A2A_Comm = 1, oA2A_ExecType = AUTO_MANUAL.MANUAL });
             oService.ADD_CRM_MANAGER(new TRX_MANAGER { ManagerIndex = 1, ManagerID = 900, Password = "mgr", Server = "live.mt4.test", oDemo = DEMO_LIVE.LIVE });
             oService.ADD_CRM_PKG(new TRX_ACCOUNT_PKG_ADD { oPkg = new TRX_ACCOUNT_PKG { Pkg = "Standard", Manager = 1, Group = "std" } });
             long Account = oService.OPEN_ACCOUNT(new TRX_OPEN_ACCOUNT { Plan = 1, Profile = 1 }).Account;
@@ -94,9 +98,9 @@ namespace BinaryOptionsAPI.Tests
             Assert.Equal(CMT_STATUS.PENDING, oResp.Status);
             Assert.Equal(0, oService.GET_ACCOUNT_INFO(Account).Balance);
             Assert.Equal("Insufficient Balance ", oService.MAKE_WALLET_TRANS_INSTANT(new CMT_TRANS_REQ { Profile = 1, AccountID = 1, ToType = 2, ToAccount = Account, Amount = 701 }).MSG_USER);
-            Assert.True(oService.UPDATE_LEDGER_ENTRY_STATUS("", (int)oResp.lstLedgerID[0], CMT_STATUS.SUCCESS).Result);
+            Assert.True(oService.UPDATE_LEDGER_ENTRY_STATUS("", (int)oResp.lstLedgerID[1], CMT_STATUS.SUCCESS).Result);
             Assert.Equal(300, oService.GET_ACCOUNT_INFO(Account).Balance);
-            Assert.Equal(700, Balance(oService, 1));
+            Assert.Equal(697, Balance(oService, 1));
 
             Assert.Equal("This Transfer Is Not Enabled ", oService.MAKE_WALLET_TRANS_INSTANT(new CMT_TRANS_REQ { Profile = 1, AccountID = 1, ToType = 1, ToAccount = 2, Amount = 1 }).MSG_USER);
         }

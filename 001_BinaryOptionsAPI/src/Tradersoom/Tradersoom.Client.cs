@@ -232,9 +232,11 @@ namespace Tradersoom
             oRet.Result = false;
             try
             {
-                int Rows = ExecSQL("Update tbl_User_KYC_Doc set [Status] = @Status where [Profile] = @Profile", "@Status", (int)oKYC_DOC_Status.Status, "@Profile", oKYC_DOC_Status.Profile);
+                int Rows = ExecSQL("Update tbl_User_KYC_Doc set [Status] = @Status where [Profile] = @Profile and [DocType] = @DocType", "@Status", (int)oKYC_DOC_Status.Status, "@Profile", oKYC_DOC_Status.Profile, "@DocType", oKYC_DOC_Status.DocType);
+                // The profile follows its documents: ACTIVE once all are, REJECTED with a rejected one, else PENDING
                 if (Rows > 0)
-                    UpdateProfile(oKYC_DOC_Status.Profile, SET_KYC, "@KYC", (int)oKYC_DOC_Status.Status);
+                    UpdateProfile(oKYC_DOC_Status.Profile, SET_KYC, "@KYC", (int)(oKYC_DOC_Status.Status == STATUS.REJECTED ? STATUS.REJECTED : Convert.ToInt32(ExecScalar("Select count(*) from tbl_User_KYC_Doc with (nolock) where [Profile] = @Profile and [Status] <> @Active",
+                        "@Profile", oKYC_DOC_Status.Profile, "@Active", (int)STATUS.ACTIVE)) == 0 ? STATUS.ACTIVE : STATUS.PENDING));
                 oRet = Answer(Rows > 0, "KYC Status Updated ", "No KYC Documents ");
             }
             catch (Exception Excp)

@@ -22,10 +22,14 @@ namespace Tradersoom
                 Func<DateTime, DateTime, IEnumerable<TradeRecord>> In = (dtStart, dtEnd) => lstHistory.Select(oItem => oItem.Item3).Where(oTrade => oTrade.CloseTime >= dtStart && oTrade.CloseTime <= dtEnd);
                 oRet.w_Dept_All = WalletSum(true, dtFrom, dtTo);
                 oRet.w_WDraw_All = WalletSum(false, dtFrom, dtTo);
-                oRet.a_Act_All = CountOf("Select count(*) from tbl_Profile_Account with (nolock) where [sAccount] = 1", DateTime.MinValue);
-                oRet.a_INAct_All = CountOf("Select count(*) from tbl_Profile_Account with (nolock) where [sAccount] <> 1", DateTime.MinValue);
-                oRet.a_Act_Ty = CountOf("Select count(*) from tbl_Profile_Account with (nolock) where [sAccount] = 1 and [CreatedOn] >= @dtFrom", dtToday);
-                oRet.a_INAct_Ty = CountOf("Select count(*) from tbl_Profile_Account with (nolock) where [sAccount] <> 1 and [CreatedOn] >= @dtFrom", dtToday);
+                // The trading accounts, opened today or not, active when above 0 balance
+                List<Tuple<bool, long>> lstAccount = new List<Tuple<bool, long>>();
+                ReadRows("Select [CreatedOn], [Account] from tbl_Profile_Account with (nolock)", oReader => lstAccount.Add(Tuple.Create(Convert.ToDateTime(oReader.GetValue(0)) >= dtToday, Convert.ToInt64(oReader.GetValue(1)))));
+                List<Tuple<bool, bool>> lstActive = lstAccount.Select(oAccount => Tuple.Create(oAccount.Item1, GET_ACCOUNT_INFO(oAccount.Item2).Balance > 0)).ToList();
+                oRet.a_Act_All = lstActive.Count(oAccount => oAccount.Item2);
+                oRet.a_INAct_All = lstActive.Count(oAccount => !oAccount.Item2);
+                oRet.a_Act_Ty = lstActive.Count(oAccount => oAccount.Item1 && oAccount.Item2);
+                oRet.a_INAct_Ty = lstActive.Count(oAccount => oAccount.Item1 && !oAccount.Item2);
                 oRet.a_Dept_All = In(dtFrom, dtTo).Where(oTrade => oTrade.Cmd == "balance" && oTrade.Profit > 0).Sum(oTrade => oTrade.Profit);
                 oRet.a_WDraw_All = Math.Abs(In(dtFrom, dtTo).Where(oTrade => oTrade.Cmd == "balance" && oTrade.Profit < 0).Sum(oTrade => oTrade.Profit));
                 oRet.a_Dept_Ty = In(dtToday, DateTime.MaxValue).Where(oTrade => oTrade.Cmd == "balance" && oTrade.Profit > 0).Sum(oTrade => oTrade.Profit);

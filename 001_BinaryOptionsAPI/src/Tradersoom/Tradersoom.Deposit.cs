@@ -415,8 +415,8 @@ namespace Tradersoom
                 {
                     if (Status == STATUS.ACTIVE && Account <= 0)
                         LedgerID = AddLedger(oWallet, CREDIT, Amount, "Deposit Receipt " + PayID, CMT_STATUS.SUCCESS, 0, 0);
-                    ExecSQL("Update tbl_Dept_Receipt set [Status] = @Status, [LedgerID] = @LedgerID, [Account] = @Account, [Remarks] = @Remarks, [UpdatedOn] = @dtTime where [PayID] = @PayID",
-                        "@Status", (int)Status, "@LedgerID", LedgerID, "@Account", Account, "@Remarks", Remarks, "@dtTime", DateTime.Now.ToUniversalTime(), "@PayID", PayID);
+                    ExecSQL("Update tbl_Dept_Receipt set [Status] = @Status, [AmountUSD] = @AmountUSD, [LedgerID] = @LedgerID, [Account] = @Account, [Remarks] = @Remarks, [UpdatedOn] = @dtTime where [PayID] = @PayID",
+                        "@Status", (int)Status, "@AmountUSD", Status == STATUS.ACTIVE ? Amount : oReceipt.AmountUSD, "@LedgerID", LedgerID, "@Account", Account, "@Remarks", Remarks, "@dtTime", DateTime.Now.ToUniversalTime(), "@PayID", PayID);
                     oRet = Answer(true, Status == STATUS.ACTIVE ? "Receipt Approved Successfully " : "Receipt Rejected Successfully ", null);
                 }
             }

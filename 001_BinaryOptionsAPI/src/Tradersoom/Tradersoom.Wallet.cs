@@ -188,13 +188,14 @@ namespace Tradersoom
             return oRet;
         }
 
-        // Settles (SUCCESS) or rejects a pending entry with the entries made with it; a settled transfer to a trading account is posted there
+        // Settles (SUCCESS) or rejects a pending entry with the entries made with it (given any of them, the whole transfer); a settled transfer to a trading account is posted there
         public Ret_BOOL UPDATE_LEDGER_ENTRY_STATUS(string Key, int LedgerId, CMT_STATUS Status)
         {
             Ret_BOOL oRet = new Ret_BOOL();
             oRet.Result = false;
             try
             {
+                LedgerId = Convert.ToInt32(ExecScalar("Select case when [RefID] > 0 then [RefID] else [LedgerID] end from tbl_Wallet_Ledger with (nolock) where [LedgerID] = @LedgerID", "@LedgerID", LedgerId));
                 long MTAccount = Convert.ToInt64(ExecScalar("Select [MTAccount] from tbl_Wallet_Ledger with (nolock) where [LedgerID] = @LedgerID and [Status] = @Pending", "@LedgerID", LedgerId, "@Pending", (int)CMT_STATUS.PENDING));
                 double Amount = Convert.ToDouble(ExecScalar("Select [Amount] from tbl_Wallet_Ledger with (nolock) where [LedgerID] = @LedgerID", "@LedgerID", LedgerId));
                 if (Status != CMT_STATUS.SUCCESS && Status != CMT_STATUS.REJECTED)
@@ -480,9 +481,10 @@ namespace Tradersoom
         }
 
         // What a debit may take: the balance less the pending debits held on it
-        private static double Available(CMT_USER_ACCOUNT_INFO oWallet)
+        private double Available(CMT_USER_ACCOUNT_INFO oWallet)
         {
-            return oWallet.Balance + Math.Min(oWallet.Pending, 0);
+            return oWallet.Balance - Convert.ToDouble(ExecScalar("Select coalesce(sum([Amount]), 0) from tbl_Wallet_Ledger with (nolock) where [AccountID] = @AccountID and [CrDr] = @Debit and [Status] = @Pending",
+                "@AccountID", oWallet.AccountID, "@Debit", DEBIT, "@Pending", (int)CMT_STATUS.PENDING));
         }
 
         private List<CMT_USER_ACCOUNT_INFO> ReadWallets(String sWhere, params object[] oParams)
