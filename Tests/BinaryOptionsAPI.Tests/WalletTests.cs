@@ -49,6 +49,7 @@ namespace BinaryOptionsAPI.Tests
             Assert.Equal(0, Balance(oService, 2));
             Assert.Equal(200, oService.GET_USER_ACCOUNT_BY_TAG(2, "USD").Pending);
             Assert.Equal(200, Assert.Single(oService.SEARCH_WLT_PROFILES(new TRX_IN_PARAM { Reserve1 = "bilal" })).Pending);
+            Assert.False(oService.UPDATE_LEDGER_ENTRY_STATUS("", 99, CMT_STATUS.SUCCESS).Result);
             Assert.True(oService.UPDATE_LEDGER_ENTRY_STATUS("", (int)LedgerID, CMT_STATUS.SUCCESS).Result);
             Assert.False(oService.UPDATE_LEDGER_ENTRY_STATUS("", (int)LedgerID, CMT_STATUS.REJECTED).Result);
             Assert.Equal(200, Balance(oService, 2));

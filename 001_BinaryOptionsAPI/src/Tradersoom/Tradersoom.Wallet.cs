@@ -195,7 +195,7 @@ namespace Tradersoom
             oRet.Result = false;
             try
             {
-                LedgerId = Convert.ToInt32(ExecScalar("Select case when [RefID] > 0 then [RefID] else [LedgerID] end from tbl_Wallet_Ledger with (nolock) where [LedgerID] = @LedgerID", "@LedgerID", LedgerId));
+                LedgerId = Convert.ToInt32(ExecScalar("Select coalesce((Select case when [RefID] > 0 then [RefID] else [LedgerID] end from tbl_Wallet_Ledger with (nolock) where [LedgerID] = @LedgerID), @LedgerID)", "@LedgerID", LedgerId));
                 long MTAccount = Convert.ToInt64(ExecScalar("Select [MTAccount] from tbl_Wallet_Ledger with (nolock) where [LedgerID] = @LedgerID and [Status] = @Pending", "@LedgerID", LedgerId, "@Pending", (int)CMT_STATUS.PENDING));
                 double Amount = Convert.ToDouble(ExecScalar("Select [Amount] from tbl_Wallet_Ledger with (nolock) where [LedgerID] = @LedgerID", "@LedgerID", LedgerId));
                 if (Status != CMT_STATUS.SUCCESS && Status != CMT_STATUS.REJECTED)
