@@ -164,7 +164,7 @@ namespace CoupanNx
                         command.Parameters.Add("@MaxPf", oCoupanAdd.Coupan.MaxProfit);
                         command.Parameters.Add("@Comment", oCoupanAdd.Coupan.Comment);
 
-                        SqlDataReader oReader = command.ExecuteReader();
+                        command.ExecuteNonQuery();
                         RefreshCoupan(oCoupanAdd.CoupanID);
                         oRet.Result = true;
                         oRet.MSG_USER = "Coupan Updated Sucecssfully ";

@@ -40,6 +40,7 @@ namespace BinaryOptionsAPI
             catch (Exception ex)
             {
                 oLogMsg?.logMsg("BinaryOptionsALL: " + ex.Message.ToString(), LogItemSeverity.Alert); Console.WriteLine(ex.Message.ToString());
+                throw;
             }
         }
         #region GENERAL COMMON
