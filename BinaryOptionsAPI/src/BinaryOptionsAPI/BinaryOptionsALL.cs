@@ -1,19 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.ServiceModel;
 using StructNxLib;
-using Tradersoom;
-using ConfigNxLib;
-using LoggerNxLib;
 using StructCRMLib;
 using STRUCT_MASTER;
-
-
-using System.ServiceModel.Web;
-
-
-
 
 namespace BinaryOptionsAPI
 {
@@ -25,7 +15,7 @@ namespace BinaryOptionsAPI
         LoggerNxLib.LoggerNxLib oLogMsg = null;
         ConfigNxLib.ConfigNxLib oConfigObj = null;
 
-        Tradersoom.Tradersoom oTraderSoon = null;
+        Tradersoom.Tradersoom oTradersoom = null;
         public BinaryOptionsALL()
         {
             try
@@ -34,7 +24,7 @@ namespace BinaryOptionsAPI
                 oConfigObj = new ConfigNxLib.ConfigNxLib("C:\\Melririo\\Services\\syteza\\Configuration\\Config.INI");
                 oLogMsg = new LoggerNxLib.LoggerNxLib(oConfigObj.oLogger, oConfigObj.oDBConfig, "BinaryOptionsALL");
 
-                oTraderSoon = new Tradersoom.Tradersoom(oConfigObj.oLogger, oConfigObj.oDBConfig, oConfigObj.oMT_DLL_Path);
+                oTradersoom = new Tradersoom.Tradersoom(oConfigObj.oLogger, oConfigObj.oDBConfig, oConfigObj.oMT_DLL_Path);
 
             }
             catch (Exception ex)
@@ -50,7 +40,7 @@ namespace BinaryOptionsAPI
             Ret_BOOL oRet = new Ret_BOOL();
             try
             {
-                oRet = oTraderSoon.ADD_EXECH_MASTER(oExecMaster);
+                oRet = oTradersoom.ADD_EXECH_MASTER(oExecMaster);
             }
             catch (Exception ex)
             {
@@ -61,173 +51,173 @@ namespace BinaryOptionsAPI
 
         public Ret_BOOL UPDATE_EXECH_MASTER(EXEC_DEPT_MASTER_STATUS oMasterStat)
         {
-            return oTraderSoon.UPDATE_EXECH_MASTER(oMasterStat);
+            return oTradersoom.UPDATE_EXECH_MASTER(oMasterStat);
         }
 
         public Ret_BOOL DEL_EXECH_MASTER(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.DEL_EXECH_MASTER(oParam);
+            return oTradersoom.DEL_EXECH_MASTER(oParam);
         }
 
         public List<EXEC_DEPT_MASTER> GET_EXECH_MASTER(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_EXECH_MASTER(oParam);
+            return oTradersoom.GET_EXECH_MASTER(oParam);
         }
 
         public Ret_BOOL ADD_EXEC_SUB_MASTER(EXEC_DEPT_MASTER_SUB oExecSub)
         {
-            return oTraderSoon.ADD_EXEC_SUB_MASTER(oExecSub);
+            return oTradersoom.ADD_EXEC_SUB_MASTER(oExecSub);
         }
 
         public Ret_BOOL UPDATE_EXECH_SUB_PERMIT(EXEC_SUB_PERMIT oExecStat)
         {
-            return oTraderSoon.UPDATE_EXECH_SUB_PERMIT(oExecStat);
+            return oTradersoom.UPDATE_EXECH_SUB_PERMIT(oExecStat);
         }
 
         public Ret_BOOL DEL_EXECH_SUB_MASTER(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.DEL_EXECH_SUB_MASTER(oParam);
+            return oTradersoom.DEL_EXECH_SUB_MASTER(oParam);
         }
 
         public List<EXEC_DEPT_MASTER_SUB> GET_EXECH_SUB_MASTER(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_EXECH_SUB_MASTER(oParam);
+            return oTradersoom.GET_EXECH_SUB_MASTER(oParam);
         }
 
         public Ret_BOOL ADD_EXECUTVE(EXECUTIVE_INFO oExec)
         {
-            return oTraderSoon.ADD_EXECUTVE(oExec);
+            return oTradersoom.ADD_EXECUTVE(oExec);
         }
 
         public Ret_BOOL ADD_EXEC_PERMIT(EXEC_USER_PR oPermit)
         {
-            return oTraderSoon.ADD_EXEC_PERMIT(oPermit);
+            return oTradersoom.ADD_EXEC_PERMIT(oPermit);
         }
 
         public List<EXECUTIVE_INFO_RO> GET_EXECUTIVE(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_EXECUTIVE(oParam);
+            return oTradersoom.GET_EXECUTIVE(oParam);
         }
 
         public StructCRMLib.TRX_ADM_LOGIN_RESP LOGIN_EXECUTIVE(LOGIN_INFO oLogin)
         {
-            return oTraderSoon.LOGIN_EXECUTIVE(oLogin);
+            return oTradersoom.LOGIN_EXECUTIVE(oLogin);
         }
 
         public EXECUTIVE_INFO_RO GET_EXECUTIVE_BYID(LOGIN_PERMIT_INFO oPermit)
         {
-            return oTraderSoon.GET_EXECUTIVE_BYID(oPermit);
+            return oTradersoom.GET_EXECUTIVE_BYID(oPermit);
         }
 
         public Ret_BOOL CHANGE_EXEC_PWD(LOGIN_CHNG_PWD oChangePwd)
         {
-            return oTraderSoon.CHANGE_EXEC_PWD(oChangePwd);
+            return oTradersoom.CHANGE_EXEC_PWD(oChangePwd);
         }
 
 
         public Ret_BOOL UPDATE_USER_STATUS(StructCRMLib.TRX_USER_STATUS oStatus)
         {
-            return oTraderSoon.UPDATE_USER_STATUS(oStatus);
+            return oTradersoom.UPDATE_USER_STATUS(oStatus);
         }
 
         public Ret_BOOL UPDATE_STATUS_WITHOUT_VERIFY(StructCRMLib.TRX_USER_STATUS oStatus)
         {
-            return oTraderSoon.UPDATE_STATUS_WITHOUT_VERIFY(oStatus);
+            return oTradersoom.UPDATE_STATUS_WITHOUT_VERIFY(oStatus);
         }
 
         public Ret_BOOL CHANGE_USER_PASSWORD(StructCRMLib.TRX_USER_PWD oUserPwd)
         {
-            return oTraderSoon.CHANGE_USER_PASSWORD(oUserPwd);
+            return oTradersoom.CHANGE_USER_PASSWORD(oUserPwd);
         }
 
         public StructCRMLib.TRX_PROFILE GET_USER_INFO(int Profile)
         {
-            return oTraderSoon.GET_USER_INFO(Profile);
+            return oTradersoom.GET_USER_INFO(Profile);
         }
 
         public Ret_BOOL UPDATE_PROFILE_ADDR_DOB(StructCRMLib.DIGI_USER_ADDR_IN oUserAddr)
         {
-            return oTraderSoon.UPDATE_PROFILE_ADDR_DOB(oUserAddr);
+            return oTradersoom.UPDATE_PROFILE_ADDR_DOB(oUserAddr);
         }
         public Ret_BOOL ADD_CRM_SETTINGS(StructCRMLib.TRX_MST_SETTINGS oSetting)
         {
-            return oTraderSoon.ADD_CRM_SETTINGS(oSetting);
+            return oTradersoom.ADD_CRM_SETTINGS(oSetting);
         }
 
         public StructCRMLib.TRX_MST_SETTINGS GET_CRM_SETTINGS(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_CRM_SETTINGS(oParam);
+            return oTradersoom.GET_CRM_SETTINGS(oParam);
         }
 
         public StructCRMLib.TRX_USER_SIGNUP_RET MAKE_USER_SIGNUP(StructCRMLib.TRX_USER_SIGNUP oUserSignup)
         {
-            return oTraderSoon.MAKE_USER_SIGNUP(oUserSignup);
+            return oTradersoom.MAKE_USER_SIGNUP(oUserSignup);
         }
 
         public Ret_BOOL GENERATE_OTP(TDK_GENERATE_OTP oGenerateOTP)
         {
-            return oTraderSoon.GENERATE_OTP(oGenerateOTP);
+            return oTradersoom.GENERATE_OTP(oGenerateOTP);
         }
         public Ret_BOOL GENERATE_OTP_ADM(TDK_GENERATE_OTP oGenerateOTP)
         {
-            return oTraderSoon.GENERATE_OTP_ADM(oGenerateOTP);
+            return oTradersoom.GENERATE_OTP_ADM(oGenerateOTP);
         }
         public Ret_BOOL VALIDATE_OTP(TDK_VALIDATE_OTP oValidateOTP)
         {
-            return oTraderSoon.VALIDATE_OTP(oValidateOTP);
+            return oTradersoom.VALIDATE_OTP(oValidateOTP);
         }
-        //SEND_OTP_BY_EMAIL
+
         public Ret_STRING SEND_OTP_BY_EMAIL(TDK_GENERATE_OTP oGenerateOTP)
         {
-            return oTraderSoon.SEND_OTP_BY_EMAIL(oGenerateOTP);
+            return oTradersoom.SEND_OTP_BY_EMAIL(oGenerateOTP);
         }
 
 
         public Ret_BOOL UPDATE_USER_VERIFY(string Key, int Profile)
         {
-            return oTraderSoon.UPDATE_USER_VERIFY(Key, Profile);
+            return oTradersoom.UPDATE_USER_VERIFY(Key, Profile);
         }
         public Ret_BOOL UPDATE_USER_VERIFY_v2(string Key, int Profile)
         {
-            return oTraderSoon.UPDATE_USER_VERIFY_v2(Key, Profile);
+            return oTradersoom.UPDATE_USER_VERIFY_v2(Key, Profile);
         }
         public Ret_BOOL UPDATE_USER_STAGE(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.UPDATE_USER_STAGE(oParam);
+            return oTradersoom.UPDATE_USER_STAGE(oParam);
         }
 
 
 
         public Ret_BOOL UPLOAD_KYC_DOC(KYC_DOC oKYC_DOC)
         {
-            return oTraderSoon.UPLOAD_KYC_DOC(oKYC_DOC);
+            return oTradersoom.UPLOAD_KYC_DOC(oKYC_DOC);
         }
 
         public Ret_BOOL UPDATE_KYC_DOC_STATUS(KYC_DOC_INFO oKYC_DOC_Status)
         {
-            return oTraderSoon.UPDATE_KYC_DOC_STATUS(oKYC_DOC_Status);
+            return oTradersoom.UPDATE_KYC_DOC_STATUS(oKYC_DOC_Status);
         }
 
         public KYC_DOC GET_USER_KYC_INFO(KYC_INFO oKYC_Info)
         {
-            return oTraderSoon.GET_USER_KYC_INFO(oKYC_Info);
+            return oTradersoom.GET_USER_KYC_INFO(oKYC_Info);
         }
 
         #endregion
         #region ADM_BONUS
         public Ret_BOOL ADD_TRN_BONUS(StructCRMLib.TRX_RL_BONUS_ADD oBonusAdd)
         {
-            return oTraderSoon.ADD_TRN_BONUS(oBonusAdd);
+            return oTradersoom.ADD_TRN_BONUS(oBonusAdd);
         }
 
         public List<StructCRMLib.TRX_RL_BONUS_GET> GET_TRN_BONUS(StructCRMLib.TRX_PARAM oGet)
         {
-            return oTraderSoon.GET_TRN_BONUS(oGet);
+            return oTradersoom.GET_TRN_BONUS(oGet);
         }
 
         public Ret_BOOL DEL_TRN_BONUS(StructCRMLib.TRX_PARAM oGet)
         {
-            return oTraderSoon.DEL_TRN_BONUS(oGet);
+            return oTradersoom.DEL_TRN_BONUS(oGet);
         }
         #endregion
 
@@ -235,42 +225,42 @@ namespace BinaryOptionsAPI
 
         public Ret_BOOL ADD_TRN_COUPAN(COUPANx_ADD oCoupanAdd)
         {
-            return oTraderSoon.ADD_TRN_COUPAN(oCoupanAdd);
+            return oTradersoom.ADD_TRN_COUPAN(oCoupanAdd);
         }
 
         public Ret_BOOL DEL_TRN_COUPAN(CPUx_PARAM oGet)
         {
-            return oTraderSoon.DEL_TRN_COUPAN(oGet);
+            return oTradersoom.DEL_TRN_COUPAN(oGet);
         }
 
         public COUPANx_VALIDATE_GET GENERATE_AFTER_COUPAN_VALUE(COUPANx_VALIDATE oValidate)
         {
-            return oTraderSoon.GENERATE_AFTER_COUPAN_VALUE(oValidate);
+            return oTradersoom.GENERATE_AFTER_COUPAN_VALUE(oValidate);
         }
 
         public COUPANx_GET GET_TRN_COUPAN_INFO(CPUx_PARAM oGet)
         {
-            return oTraderSoon.GET_TRN_COUPAN_INFO(oGet);
+            return oTradersoom.GET_TRN_COUPAN_INFO(oGet);
         }
 
         public List<COUPANx_GET> GET_TRN_COUPAN(CPUx_PARAM oGet)
         {
-            return oTraderSoon.GET_TRN_COUPAN(oGet);
+            return oTradersoom.GET_TRN_COUPAN(oGet);
         }
         #endregion
 
         #region PACKAGES
         public Ret_BOOL ADD_CRM_PKG(StructCRMLib.TRX_ACCOUNT_PKG_ADD oPkg)
         {
-            return oTraderSoon.ADD_CRM_PKG(oPkg);
+            return oTradersoom.ADD_CRM_PKG(oPkg);
         }
         public List<StructCRMLib.TRX_ACCOUNT_PKG_GET> GET_CRM_PKG(StructCRMLib.TRX_PARAM oParam)
         {
-            return oTraderSoon.GET_CRM_PKG(oParam);
+            return oTradersoom.GET_CRM_PKG(oParam);
         }
         public Ret_BOOL DEL_CRM_PKG(StructCRMLib.TRX_PARAM oParam)
         {
-            return oTraderSoon.DEL_CRM_PKG(oParam);
+            return oTradersoom.DEL_CRM_PKG(oParam);
         }
         #endregion
 
@@ -278,17 +268,17 @@ namespace BinaryOptionsAPI
 
         public Ret_BOOL ADD_CRM_MANAGER(StructCRMLib.TRX_MANAGER oManager)
         {
-            return oTraderSoon.ADD_CRM_MANAGER(oManager);
+            return oTradersoom.ADD_CRM_MANAGER(oManager);
         }
 
         public List<StructCRMLib.TRX_MANAGER> GET_CRM_MANAGER(StructCRMLib.TRX_PARAM oParam)
         {
-            return oTraderSoon.GET_CRM_MANAGER(oParam);
+            return oTradersoom.GET_CRM_MANAGER(oParam);
         }
 
         public Ret_BOOL DEL_CRM_MANAGER(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.DEL_CRM_MANAGER(oParam);
+            return oTradersoom.DEL_CRM_MANAGER(oParam);
         }
 
         #endregion
@@ -296,21 +286,21 @@ namespace BinaryOptionsAPI
         #region CLIENT_SHARING
         public StructCRMLib.TRX_USER_LOGIN_RESP LOGIN_USER(StructCRMLib.TRX_USER_LOGIN oLoginReq)
         {
-            return oTraderSoon.LOGIN_USER(oLoginReq);
+            return oTradersoom.LOGIN_USER(oLoginReq);
         }
 
         public Ret_BOOL FORGOT_USER_PWD(StructCRMLib.TRX_RST_FRWD oReq)
         {
-            return oTraderSoon.FORGOT_USER_PWD(oReq);
+            return oTradersoom.FORGOT_USER_PWD(oReq);
         }
 
         public Ret_BOOL FORGOT_USER_PWD_REQ(StructCRMLib.TRX_RST_FRWD_REQ oFwsReq)
         {
-            return oTraderSoon.FORGOT_USER_PWD_REQ(oFwsReq);
+            return oTradersoom.FORGOT_USER_PWD_REQ(oFwsReq);
         }
         public StructCRMLib.TRX_PROFILE_ALL GET_ADM__PROFILES(StructNxLib.FILTER_INFO oFilter)
         {
-            return oTraderSoon.GET_ADM__PROFILES(oFilter);
+            return oTradersoom.GET_ADM__PROFILES(oFilter);
         }
 
         #endregion
@@ -318,41 +308,41 @@ namespace BinaryOptionsAPI
         #region CLIENT_ACCOUNT
         public MT_USER_CREDENTIALS OPEN_ACCOUNT(StructCRMLib.TRX_OPEN_ACCOUNT oOpenAccount)
         {
-            return oTraderSoon.OPEN_ACCOUNT(oOpenAccount);
+            return oTradersoom.OPEN_ACCOUNT(oOpenAccount);
         }
 
         public Ret_BOOL DELETE_ACCOUNT(MQ_MGR_DATA_REQ_BY_ID_MID oReq)
         {
-            return oTraderSoon.DELETE_ACCOUNT(oReq);
+            return oTradersoom.DELETE_ACCOUNT(oReq);
         }
 
         public List<StructCRMLib.TRX_PROFILE_ACCOUNT> GET_PROFILE_ACCOUNT(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_PROFILE_ACCOUNT(oParam);
+            return oTradersoom.GET_PROFILE_ACCOUNT(oParam);
         }
 
         public Ret_BOOL UPDATE_ACCOUNT_STATUS(StructCRMLib.ACCOUNT_STATUS oStatus)
         {
-            return oTraderSoon.UPDATE_ACCOUNT_STATUS(oStatus);
+            return oTradersoom.UPDATE_ACCOUNT_STATUS(oStatus);
         }
 
         public Ret_BOOL CHANGE_ACCOUNT_PWD(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.CHANGE_ACCOUNT_PWD(oParam);
+            return oTradersoom.CHANGE_ACCOUNT_PWD(oParam);
         }
 
         public Ret_BOOL CHANGE_CLIENT_PLAN(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.CHANGE_CLIENT_PLAN(oParam);
+            return oTradersoom.CHANGE_CLIENT_PLAN(oParam);
         }
 
         public Ret_BOOL CHANGE_ACCOUNT_LEVERAGE(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.CHANGE_ACCOUNT_LEVERAGE(oParam);
+            return oTradersoom.CHANGE_ACCOUNT_LEVERAGE(oParam);
         }
         public Ret_BOOL CONFIGURE_USER_ACCOUNT(StructCRMLib.TRX_CFG_ACCOUNT oCfg)
         {
-            return oTraderSoon.CONFIGURE_USER_ACCOUNT(oCfg);
+            return oTradersoom.CONFIGURE_USER_ACCOUNT(oCfg);
         }
 
         #endregion
@@ -360,73 +350,73 @@ namespace BinaryOptionsAPI
         #region IBNx
         public List<StructCRMLib.IBNx_REFERAL_GET> GET_IBNx_REFERAL(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_IBNx_REFERAL(oParam);
+            return oTradersoom.GET_IBNx_REFERAL(oParam);
         }
         public StructCRMLib.IBNx_REFERAL_ADM_GET_ALL GET_ADM_IBNx_REFERAL()
         {
-            return oTraderSoon.GET_ADM_IBNx_REFERAL();
+            return oTradersoom.GET_ADM_IBNx_REFERAL();
         }
         public StructCRMLib.IBNx_REFERAL_ADM_GET_ALL GET_ADM_IBNx_REFERAL_v2(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_ADM_IBNx_REFERAL_v2(oParam);
+            return oTradersoom.GET_ADM_IBNx_REFERAL_v2(oParam);
         }
 
         public StructCRMLib.IBNx_SHARING_PLAN_GET GET_IBNx_SHARING_PLAN(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_IBNx_SHARING_PLAN(oParam);
+            return oTradersoom.GET_IBNx_SHARING_PLAN(oParam);
         }
 
         public List<StructCRMLib.IBNx_SHARING_PLAN> GET_IBNx_SHARING_PLAN_BY_CATEGORY(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_IBNx_SHARING_PLAN_BY_CATEGORY(oParam);
+            return oTradersoom.GET_IBNx_SHARING_PLAN_BY_CATEGORY(oParam);
         }
 
         public Ret_BOOL DEL_IBNx_SHARING_PLAN(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.DEL_IBNx_SHARING_PLAN(oParam);
+            return oTradersoom.DEL_IBNx_SHARING_PLAN(oParam);
         }
 
         public Ret_BOOL ADD_IBNx_SHARING_PLAN(StructCRMLib.IBNx_SHARING_PLAN_ADD oSharingAdd)
         {
-            return oTraderSoon.ADD_IBNx_SHARING_PLAN(oSharingAdd);
+            return oTradersoom.ADD_IBNx_SHARING_PLAN(oSharingAdd);
         }
 
         public Ret_BOOL ADD_IBNx_COMMISSION_PLAN(StructCRMLib.IBNx_COMISSION_ADD_GET oCommissionAdd)
         {
-            return oTraderSoon.ADD_IBNx_COMMISSION_PLAN(oCommissionAdd);
+            return oTradersoom.ADD_IBNx_COMMISSION_PLAN(oCommissionAdd);
         }
 
         public List<StructCRMLib.IBNx_COMISSION_ADD_GET> GET_IBNx_COMMISSION_PLAN(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_IBNx_COMMISSION_PLAN(oParam);
+            return oTradersoom.GET_IBNx_COMMISSION_PLAN(oParam);
         }
 
         public Ret_BOOL DEL_IBNx_COMMISSION_PLAN(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.DEL_IBNx_COMMISSION_PLAN(oParam);
+            return oTradersoom.DEL_IBNx_COMMISSION_PLAN(oParam);
         }
         public Ret_BOOL UPDATE_IBNx_COMMISSION_PLAN_SET_DEF(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.UPDATE_IBNx_COMMISSION_PLAN_SET_DEF(oParam);
+            return oTradersoom.UPDATE_IBNx_COMMISSION_PLAN_SET_DEF(oParam);
         }
 
         public StructCRMLib.IB_REFERAL_CHART GET_VIEW_REFERAL_CHART(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_VIEW_REFERAL_CHART(oParam);
+            return oTradersoom.GET_VIEW_REFERAL_CHART(oParam);
         }
         public Ret_INT ADD_IBNx_ADM_SHARING_PLAN(StructCRMLib.IBNx_ADM_SHARING_PLAN_ADD oSharingAdd)
         {
-            return oTraderSoon.ADD_IBNx_ADM_SHARING_PLAN(oSharingAdd);
+            return oTradersoom.ADD_IBNx_ADM_SHARING_PLAN(oSharingAdd);
         }
 
         public List<StructCRMLib.IBNx_ADM_SHARING_PLAN_GET> GET_IBNx_ADM_SHARING_PLAN(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_IBNx_ADM_SHARING_PLAN(oParam);
+            return oTradersoom.GET_IBNx_ADM_SHARING_PLAN(oParam);
         }
 
         public Ret_BOOL DEL_IBNx_ADM_SHARING_PLAN(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.DEL_IBNx_ADM_SHARING_PLAN(oParam);
+            return oTradersoom.DEL_IBNx_ADM_SHARING_PLAN(oParam);
         }
 
 
@@ -436,95 +426,94 @@ namespace BinaryOptionsAPI
 
         public Ret_BOOL ADD_USER_BANK(KYC_BANK_INFO oUserBank)
         {
-            return oTraderSoon.ADD_USER_BANK(oUserBank);
+            return oTradersoom.ADD_USER_BANK(oUserBank);
         }
 
         public KYC_BANK_INFO GET_USER_BANK(string key, int Profile)
         {
-            return oTraderSoon.GET_USER_BANK(key, Profile);
+            return oTradersoom.GET_USER_BANK(key, Profile);
         }
         #endregion
 
         #region RECEIPT_BANK_SOURCE
         public Ret_BOOL ADD_ADM_DEPT_SOURCE(StructCRMLib.TRX_DEPT_SOURCE_ADD oSource)
         {
-            return oTraderSoon.ADD_ADM_DEPT_SOURCE(oSource);
+            return oTradersoom.ADD_ADM_DEPT_SOURCE(oSource);
         }
         public StructCRMLib.TRX_DEPT_SOURCE_GET_ALL GET_DEPT_SOURCE(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_DEPT_SOURCE(oParam);
+            return oTradersoom.GET_DEPT_SOURCE(oParam);
         }
         public Ret_BOOL DEL_ADM_DEPT_SOURCE(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.DEL_ADM_DEPT_SOURCE(oParam);
+            return oTradersoom.DEL_ADM_DEPT_SOURCE(oParam);
         }
         #endregion
 
         #region RECEIPT_CLIENT
         public Ret_BOOL ADD_CLNT_RECEIPT(DEPT_TRANS_RECEIPT_ADD oReceiptObj)
         {
-            return oTraderSoon.ADD_CLNT_RECEIPT(oReceiptObj);
+            return oTradersoom.ADD_CLNT_RECEIPT(oReceiptObj);
         }
         public List<StructCRMLib.TRX_TRANS_RECEIPT_GET> GET_CLNT_RECEIPT(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_CLNT_RECEIPT(oParam);
+            return oTradersoom.GET_CLNT_RECEIPT(oParam);
         }
         #endregion
 
         #region RECEIPT_ADMIN
         public StructCRMLib.TRX_TRANS_RECEIPT_GET_ALL GET_ADM_RECEIPT(StructNxLib.FILTER_INFO oFilter)
         {
-            return oTraderSoon.GET_ADM_RECEIPT(oFilter);
+            return oTradersoom.GET_ADM_RECEIPT(oFilter);
         }
         public Ret_BOOL UPDATE_DEPT_RECEIPT(StructCRMLib.TRX_TRANS_RECEIPT_STATUS oStatus)
         {
-            return oTraderSoon.UPDATE_DEPT_RECEIPT(oStatus);
+            return oTradersoom.UPDATE_DEPT_RECEIPT(oStatus);
         }
         public Ret_BOOL UPDATE_DEPT_RECEIPT_STATUS(StructCRMLib.TRX_TRANS_RECEIPT_STATUS_v2 oStatus)
         {
-            return oTraderSoon.UPDATE_DEPT_RECEIPT_STATUS(oStatus);
+            return oTradersoom.UPDATE_DEPT_RECEIPT_STATUS(oStatus);
         }
         #endregion
 
         #region USER_RISK
         public Ret_BOOL ADD_EDIT_USER_RISK(CMT_USER_RISK_LMT oRiskLMT)
         {
-            return oTraderSoon.ADD_EDIT_USER_RISK(oRiskLMT);
+            return oTradersoom.ADD_EDIT_USER_RISK(oRiskLMT);
         }
         public List<CMT_USER_ACCOUNT_INFO> GET_USER_ACCOUNT_BY_ID(long Profile)
         {
-            return oTraderSoon.GET_USER_ACCOUNT_BY_ID((int)Profile);
+            return oTradersoom.GET_USER_ACCOUNT_BY_ID((int)Profile);
         }
 
         public CMT_USER_LEDGER_ALL GET_USER_LEDGER_INSTANT(CMT_FILTER_LEDGER oFilter)
         {
-            return oTraderSoon.GET_USER_LEDGER_INSTANT(oFilter);
+            return oTradersoom.GET_USER_LEDGER_INSTANT(oFilter);
         }
 
         public List<CMT_USER_RISK_LMT> GET_USER_RISK(CMT_ADM_PARAM_FILTER oFilterObj)
         {
-            return oTraderSoon.GET_USER_RISK(oFilterObj);
+            return oTradersoom.GET_USER_RISK(oFilterObj);
         }
         public List<CMT_USER_RISK_LMT> GET_USER_RISK_BY_CURR(CMT_ADM_PARAM_FILTER oFilterObj)
         {
-            return oTraderSoon.GET_USER_RISK_BY_CURR(oFilterObj);
+            return oTradersoom.GET_USER_RISK_BY_CURR(oFilterObj);
         }
         public Ret_BOOL UPDATE_USER_RISK_STATUS(CMT_PARAM_USER_STATUS oUserStatus)
         {
-            return oTraderSoon.UPDATE_USER_RISK_STATUS(oUserStatus);
+            return oTradersoom.UPDATE_USER_RISK_STATUS(oUserStatus);
         }
 
         public Ret_BOOL UPDATE_USER_RISK_LIMIT(CMT_ADM_LMT oADMLmt)
         {
-            return oTraderSoon.UPDATE_USER_RISK_LIMIT(oADMLmt);
+            return oTradersoom.UPDATE_USER_RISK_LIMIT(oADMLmt);
         }
         #endregion
 
         #region USER_ACCOUNT
         public CMT_USER_ACCOUNT_INFO GET_USER_ACCOUNT_BY_TAG(int Profile, string Tag)
         {
-            CMT_USER_ACCOUNT_INFO oRcpt = oTraderSoon.GET_USER_ACCOUNT_BY_TAG(Profile, Tag);
-            return oRcpt;
+            return oTradersoom.GET_USER_ACCOUNT_BY_TAG(Profile, Tag);
         }
         #endregion
 
@@ -532,39 +521,39 @@ namespace BinaryOptionsAPI
 
         public Ret_BIGINT_W ADD_USER_LEDGER(CMT_USER_TRANS oLedgE)
         {
-            return oTraderSoon.ADD_USER_LEDGER(oLedgE);
+            return oTradersoom.ADD_USER_LEDGER(oLedgE);
         }
 
 
         public CMT_ADM_USER_TRANS_ALL GET_ADM_USER_TRANS(WLT_FILTER_INFO oFilter)
         {
-            return oTraderSoon.GET_ADM_USER_TRANS(oFilter);
+            return oTradersoom.GET_ADM_USER_TRANS(oFilter);
         }
 
         public Ret_BOOL UPDATE_LEDGER_ENTRY_STATUS(string Key, int LedgerId, CMT_STATUS Status)
         {
-            return oTraderSoon.UPDATE_LEDGER_ENTRY_STATUS(Key, LedgerId, Status);
+            return oTradersoom.UPDATE_LEDGER_ENTRY_STATUS(Key, LedgerId, Status);
         }
 
         public Ret_BOOL DEL_LEDGER_ENTRY(string Key, int LedgerId)
         {
-            return oTraderSoon.DEL_LEDGER_ENTRY(Key, LedgerId);
+            return oTradersoom.DEL_LEDGER_ENTRY(Key, LedgerId);
         }
         #endregion
 
         #region ADM_ACCOUNT_TYPE
         public Ret_BOOL ADD_ADM_ACCOUNT_TYPE(CMT_ADM_ACT_TYPE oAccountType)
         {
-            return oTraderSoon.ADD_ADM_ACCOUNT_TYPE(oAccountType);
+            return oTradersoom.ADD_ADM_ACCOUNT_TYPE(oAccountType);
         }
         public List<CMT_ADM_ACT_TYPE> GET_ADM_ACCOUNT_TYPE(CMT_ADM_ACT_TYPE_INFO oCurrency)
         {
-            return oTraderSoon.GET_ADM_ACCOUNT_TYPE(oCurrency);
+            return oTradersoom.GET_ADM_ACCOUNT_TYPE(oCurrency);
         }
 
         public Ret_BOOL DEL_ADM_ACCOUNT_TYPE(CMT_PARAM_INFO oParam)
         {
-            return oTraderSoon.DEL_ADM_ACCOUNT_TYPE(oParam);
+            return oTradersoom.DEL_ADM_ACCOUNT_TYPE(oParam);
         }
 
         #endregion
@@ -572,99 +561,99 @@ namespace BinaryOptionsAPI
         #region ADM_LEDGER
         public CMT_USER_LEDGER_ADM_ALL GET_ADM_LEDGER_BY_TAG(WLT_FILTER_INFO oFilter)
         {
-            return oTraderSoon.GET_ADM_LEDGER_BY_TAG(oFilter);
+            return oTradersoom.GET_ADM_LEDGER_BY_TAG(oFilter);
         }
         #endregion
 
         #region ADM_ACCOUNT
         public CMT_ACCOUNT_INFO OPEN_AN_ACCOUNT(CMT_OPEN_ACCOUNT oAccountReq)
         {
-            return oTraderSoon.OPEN_AN_ACCOUNT(oAccountReq);
+            return oTradersoom.OPEN_AN_ACCOUNT(oAccountReq);
         }
         #endregion
 
         #region TRN_WDRAW
         public Ret_BOOL MAKE_WITHDRAW_REQ(StructCRMLib.WDRAW_REQ_ADD oWithdraw)
         {
-            return oTraderSoon.MAKE_WITHDRAW_REQ(oWithdraw);
+            return oTradersoom.MAKE_WITHDRAW_REQ(oWithdraw);
         }
         public StructCRMLib.WDRAW_REQ_ADM_GET_ALL GET_ADM_WDRAW_REQ(StructCRMLib.ADM_USERID_FILTER oFilter)
         {
-            return oTraderSoon.GET_ADM_WDRAW_REQ(oFilter);
+            return oTradersoom.GET_ADM_WDRAW_REQ(oFilter);
         }
 
         public List<StructCRMLib.WDRAW_REQ_GET> GET_CLNT_WITHDRAW_REQ(int UserID)
         {
-            return oTraderSoon.GET_CLNT_WITHDRAW_REQ(UserID);
+            return oTradersoom.GET_CLNT_WITHDRAW_REQ(UserID);
         }
 
         public Ret_BOOL UPDATE_WDRAW_REQ_STATUS(StructCRMLib.WDRAW_TRANS_STATUS Status)
         {
-            return oTraderSoon.UPDATE_WDRAW_REQ_STATUS(Status);
+            return oTradersoom.UPDATE_WDRAW_REQ_STATUS(Status);
         }
 
         public List<StructCRMLib.WDRAW_REQ_TRANS> GET_WDRAW_REQ_TRANS(StructCRMLib.WDRAW_TRANS_REQ_PARAM oReqParam)
         {
-            return oTraderSoon.GET_WDRAW_REQ_TRANS(oReqParam);
+            return oTradersoom.GET_WDRAW_REQ_TRANS(oReqParam);
         }
         #endregion
 
         #region TRN_WLT_TRANS
         public CMT_TRANS_RESP MAKE_WALLET_TRANS_INSTANT(CMT_TRANS_REQ oReq)
         {
-            return oTraderSoon.MAKE_WALLET_TRANS_INSTANT(oReq);
+            return oTradersoom.MAKE_WALLET_TRANS_INSTANT(oReq);
         }
         #endregion
 
         #region ADM_WLT_TRANS
         public CMT_USER_LEDGER_ADM_ALL GET_ADM_LEDGER(WLT_FILTER_INFO oFilter)
         {
-            return oTraderSoon.GET_ADM_LEDGER(oFilter);
+            return oTradersoom.GET_ADM_LEDGER(oFilter);
         }
         #endregion
 
         #region IB_COMMISSION
         public TRX_IB_EARN_ALL GET_CLNT_IB_COMM(StructNxLib.FILTER_INFO oFilter)
         {
-            return oTraderSoon.GET_CLNT_IB_COMM(oFilter);
+            return oTradersoom.GET_CLNT_IB_COMM(oFilter);
         }
 
 
         public Ret_BOOL ADD_IB_COMM(StructCRMLib.TRX_IB_EARN_ADD oAddEarn)
         {
-            return oTraderSoon.ADD_IB_COMM(oAddEarn);
+            return oTradersoom.ADD_IB_COMM(oAddEarn);
         }
 
         public Ret_BOOL ADD_IB_SUBIB_COMM(StructCRMLib.TRX_IB_SUBIB_EARN_ADD oIB_SUBIB_Earn)
         {
-            return oTraderSoon.ADD_IB_SUBIB_COMM(oIB_SUBIB_Earn);
+            return oTradersoom.ADD_IB_SUBIB_COMM(oIB_SUBIB_Earn);
         }
 
 
         public StructCRMLib.TRX_IB_SUBIB_EARN_ALL GET_CNLT_IB_SUBIB_COMM(StructCRMLib.IBNx_SUBID_FILTER_INFO oFilterObj)
         {
-            return oTraderSoon.GET_CNLT_IB_SUBIB_COMM(oFilterObj);
+            return oTradersoom.GET_CNLT_IB_SUBIB_COMM(oFilterObj);
         }
 
         public StructCRMLib.TRX_IB_EARN_ADM_GET_ALL GET_ADM_IB_COMM(StructNxLib.FILTER_INFO oFilter)
         {
-            return oTraderSoon.GET_ADM_IB_COMM(oFilter);
+            return oTradersoom.GET_ADM_IB_COMM(oFilter);
         }
         #endregion
 
         #region ADM_USER_BNK
         public List<PG_MRCT_CONFIG> GET_USER_BNK(CMT_MERCHANT_INFO_REQ oReq)
         {
-            return oTraderSoon.GET_USER_BNK(oReq);
+            return oTradersoom.GET_USER_BNK(oReq);
         }
 
         public Ret_BOOL ADD_USER_BNK(PG_MRCT_CONFIG oBank)
         {
-            return oTraderSoon.ADD_USER_BNK(oBank);
+            return oTradersoom.ADD_USER_BNK(oBank);
         }
         public Ret_BOOL DELETE_USER_BNK(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.DELETE_USER_BNK(oParam);
+            return oTradersoom.DELETE_USER_BNK(oParam);
         }
         #endregion
 
@@ -672,88 +661,88 @@ namespace BinaryOptionsAPI
 
         public StructCRMLib.ADM_STAT_DSH GET_ADM_STAT_DSH(StructCRMLib.ADM_DSH_CONFIG oConfig)
         {
-            return oTraderSoon.GET_ADM_STAT_DSH(oConfig);
+            return oTradersoom.GET_ADM_STAT_DSH(oConfig);
         }
 
         public StructCRMLib.CLNT_STAT_CHRT_ALL GET_CLNT_DSH_CHRT(StructCRMLib.CLNT_STAT_FILTER oFilter)
         {
-            return oTraderSoon.GET_CLNT_DSH_CHRT(oFilter);
+            return oTradersoom.GET_CLNT_DSH_CHRT(oFilter);
         }
         #endregion
 
         #region USER_TKT
         public Ret_INT MAKE_SUPPORT_TICKET(TKTNx_RAISE_TKT uSupportTkt)
         {
-            return oTraderSoon.MAKE_SUPPORT_TICKET(uSupportTkt);
+            return oTradersoom.MAKE_SUPPORT_TICKET(uSupportTkt);
         }
 
         public TKTNx_CLNT_ALL GET_CLNT_TKT(TKTNx_PARAM oParam)
         {
-            return oTraderSoon.GET_CLNT_TKT(oParam);
+            return oTradersoom.GET_CLNT_TKT(oParam);
         }
 
         public Ret_BOOL MAKE_SUPPORT_MESSAGE(TKTNx_MESSAGE oTktMsg)
         {
-            return oTraderSoon.MAKE_SUPPORT_MESSAGE(oTktMsg);
+            return oTradersoom.MAKE_SUPPORT_MESSAGE(oTktMsg);
         }
 
 
         public TKTNx_CLNT_MESSAGE_ALL GET_CLNT_TKT_MESSAGE(TKTNx_PARAM oParam)
         {
-            return oTraderSoon.GET_CLNT_TKT_MESSAGE(oParam);
+            return oTradersoom.GET_CLNT_TKT_MESSAGE(oParam);
         }
 
         public TKTNx_MESSAGE_ALL GET_ADM_TKT(TKTNx_PARAM oParam)
         {
-            return oTraderSoon.GET_ADM_TKT(oParam);
+            return oTradersoom.GET_ADM_TKT(oParam);
         }
 
         public Ret_BOOL UPDATE_SUPPORT_TICKET_READ_STATUS(TKTNx_PARAM oParam)
         {
-            return oTraderSoon.UPDATE_SUPPORT_TICKET_READ_STATUS(oParam);
+            return oTradersoom.UPDATE_SUPPORT_TICKET_READ_STATUS(oParam);
         }
 
         public Ret_BOOL UPDATE_SUPPORT_TICKET(TKTNx_PARAM oParam)
         {
-            return oTraderSoon.UPDATE_SUPPORT_TICKET(oParam);
+            return oTradersoom.UPDATE_SUPPORT_TICKET(oParam);
         }
         #endregion
 
         #region MSG_CTR    
         public Ret_BOOL DELETE_EDIT_MESSAGE(MXGNx_IN_PARAM oParam)
         {
-            return oTraderSoon.DELETE_EDIT_MESSAGE(oParam);
+            return oTradersoom.DELETE_EDIT_MESSAGE(oParam);
         }
 
         public Ret_BOOL ADD_EDIT_MESSAGE_CENTER(MXGNx_INFO oMessage)
         {
-            return oTraderSoon.ADD_EDIT_MESSAGE_CENTER(oMessage);
+            return oTradersoom.ADD_EDIT_MESSAGE_CENTER(oMessage);
         }
 
         public MXGNx_INFO GET_ADMIN_MESSAGE(MXGNx_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_ADMIN_MESSAGE(oParam);
+            return oTradersoom.GET_ADMIN_MESSAGE(oParam);
         }
 
         public List<MXGNx_INFO> GET_LOGIN_PROFILE_MESSAGES(MXGNx_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_LOGIN_PROFILE_MESSAGES(oParam);
+            return oTradersoom.GET_LOGIN_PROFILE_MESSAGES(oParam);
         }
 
 
         public MXGNx_INFO_ALL GET_ADM_PROFILE_MESSAGES(MXGNx_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_ADM_PROFILE_MESSAGES(oParam);
+            return oTradersoom.GET_ADM_PROFILE_MESSAGES(oParam);
         }
 
         public Ret_BOOL UPDATE_USER_READ(MXGNx_IN_PARAM oParam)
         {
-            return oTraderSoon.UPDATE_USER_READ(oParam);
+            return oTradersoom.UPDATE_USER_READ(oParam);
         }
 
         public Ret_INT SEARCH_USERS_BYEMAIL(MXGNx_IN_PARAM oParam)
         {
-            return oTraderSoon.SEARCH_USERS_BYEMAIL(oParam);
+            return oTradersoom.SEARCH_USERS_BYEMAIL(oParam);
         }
         #endregion
 
@@ -761,13 +750,13 @@ namespace BinaryOptionsAPI
 
         public OPENED_ALL GET_OPENED_BY_USER(long Account, int ManagerIndex)
         {
-            return oTraderSoon.GET_OPENED_BY_USER(Account, ManagerIndex);
+            return oTradersoom.GET_OPENED_BY_USER(Account, ManagerIndex);
         }
 
 
         public MQ_MGR_CLOSED_POS_BY_USERID GET_MGR_POS_USERID_HIS(MQ_ADM_POD_PARAM oParam)
         {
-            return oTraderSoon.GET_MGR_POS_USERID_HIS(oParam);
+            return oTradersoom.GET_MGR_POS_USERID_HIS(oParam);
         }
         #endregion
 
@@ -777,7 +766,7 @@ namespace BinaryOptionsAPI
 
         public CMT_TRANS_RESP MAKE_WALLET_TRANS_INSTANT_v2(CMT_TRANS_REQ oReq)
         {
-            return oTraderSoon.MAKE_WALLET_TRANS_INSTANT_v2(oReq);
+            return oTradersoom.MAKE_WALLET_TRANS_INSTANT_v2(oReq);
         }
 
         #endregion
@@ -787,12 +776,12 @@ namespace BinaryOptionsAPI
         #region USER_TRANS
         public TRANS_RECEIPT a_USER_TRANS_DEPOSIT(StructCRMLib.TRX_API_DW_TRANS oTrans)
         {
-            return oTraderSoon.a_USER_TRANS_DEPOSIT(oTrans);
+            return oTradersoom.a_USER_TRANS_DEPOSIT(oTrans);
         }
 
         public TRANS_RECEIPT a_USER_TRANS_WDRAW(StructCRMLib.TRX_API_DW_TRANS oTrans)
         {
-            return oTraderSoon.a_USER_TRANS_WDRAW(oTrans);
+            return oTradersoom.a_USER_TRANS_WDRAW(oTrans);
         }
 
 
@@ -802,29 +791,29 @@ namespace BinaryOptionsAPI
 
         public MT_USER_CREDENTIALS a_CREATE_ACCOUNT(StructCRMLib.TRX_API_SIGNUP oSignup)
         {
-            return oTraderSoon.a_CREATE_ACCOUNT(oSignup);
+            return oTradersoom.a_CREATE_ACCOUNT(oSignup);
 
         }
         public MQ_ACCOUNT_INFO a_GET_ACCOUNT_INFO(StructCRMLib.TRX_ACCOUNT_INFO oAccount)
         {
-            return oTraderSoon.a_GET_ACCOUNT_INFO(oAccount);
+            return oTradersoom.a_GET_ACCOUNT_INFO(oAccount);
         }
         public MT_USER_CREDENTIALS a_MAKE_SIGNUP(StructCRMLib.TRX_API_SIGNUP oSignup)
         {
-            return oTraderSoon.a_MAKE_SIGNUP(oSignup);
+            return oTradersoom.a_MAKE_SIGNUP(oSignup);
 
         }
         public MQ_ACCOUNT_INFO GET_ACCOUNT_INFO(long Account)
         {
-            return oTraderSoon.GET_ACCOUNT_INFO(Account);
+            return oTradersoom.GET_ACCOUNT_INFO(Account);
         }
         public TRANS_RECEIPT MAKE_DEPOIST_BALANCE(long MT4Account, double Amount, string Comment, int ManagerIndex)
         {
-            return oTraderSoon.MAKE_DEPOIST_BALANCE(MT4Account, Amount, Comment, ManagerIndex);
+            return oTradersoom.MAKE_DEPOIST_BALANCE(MT4Account, Amount, Comment, ManagerIndex);
         }
         public TRANS_RECEIPT MAKE_WITHDRAW_BALANCE(long MT4Account, double Amount, string Comment, int ManagerIndex)
         {
-            return oTraderSoon.MAKE_WITHDRAW_BALANCE(MT4Account, Amount, Comment, ManagerIndex);
+            return oTradersoom.MAKE_WITHDRAW_BALANCE(MT4Account, Amount, Comment, ManagerIndex);
         }
 
         #endregion
@@ -833,11 +822,11 @@ namespace BinaryOptionsAPI
 
         public CLOSED_ALL a_GET_POSITION_HISTORY(long Account, string _StartTm, string _EndTm)
         {
-            return oTraderSoon.a_GET_POSITION_HISTORY(Account, _StartTm, _EndTm);
+            return oTradersoom.a_GET_POSITION_HISTORY(Account, _StartTm, _EndTm);
         }
         public CLOSED_ALL GET_CLOSED_ALL(long Account, string _StartTm, string _EndTm, int ManagerIndex)
         {
-            return oTraderSoon.GET_CLOSED_ALL(Account, _StartTm, _EndTm, ManagerIndex);
+            return oTradersoom.GET_CLOSED_ALL(Account, _StartTm, _EndTm, ManagerIndex);
         }
 
         #endregion
@@ -846,7 +835,7 @@ namespace BinaryOptionsAPI
 
         public Ret_STRING CHANGE_ACCT_PWD(long Account, string Password, int Master_Invest, int ManagerIndex)
         {
-            return oTraderSoon.CHANGE_ACCT_PWD(Account, Password, Master_Invest, ManagerIndex);
+            return oTradersoom.CHANGE_ACCT_PWD(Account, Password, Master_Invest, ManagerIndex);
 
         }
 
@@ -860,7 +849,7 @@ namespace BinaryOptionsAPI
 
         public CMT_TRANS_RESP MAKE_WALLET_ADMIN_TRANS(StructCRMLib.TRX_ADM_TRANS oReq)
         {
-            return oTraderSoon.MAKE_WALLET_ADMIN_TRANS(oReq);
+            return oTradersoom.MAKE_WALLET_ADMIN_TRANS(oReq);
         }
         #endregion
 
@@ -868,14 +857,14 @@ namespace BinaryOptionsAPI
 
         public List<StructCRMLib.TRX_WLT_FILTER_USER> SEARCH_WLT_PROFILES(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.SEARCH_WLT_PROFILES(oParam);
+            return oTradersoom.SEARCH_WLT_PROFILES(oParam);
         }
         #endregion
 
         #region ADM_MANAGER
         public Ret_INT INITIAL_ADD_MANAGER(MT_MANAGER_INFO oManagerObj)
         {
-            return oTraderSoon.INITIAL_ADD_MANAGER(oManagerObj);
+            return oTradersoom.INITIAL_ADD_MANAGER(oManagerObj);
         }
         #endregion
 
@@ -883,22 +872,22 @@ namespace BinaryOptionsAPI
 
         public Ret_BOOL UPDATE_REFERAL_COMM_PLAN(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.UPDATE_REFERAL_COMM_PLAN(oParam);
+            return oTradersoom.UPDATE_REFERAL_COMM_PLAN(oParam);
         }
 
         public Ret_BOOL DEL_ADM_DEF_PKG_COMM(StructCRMLib.IB_PKG_COMM_ADD oPkgCommAdd)
         {
-            return oTraderSoon.DEL_ADM_DEF_PKG_COMM(oPkgCommAdd);
+            return oTradersoom.DEL_ADM_DEF_PKG_COMM(oPkgCommAdd);
         }
 
         public List<StructCRMLib.IB_PKG_COMM_GET> GET_ADM_DEF_PLG_COMM(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_ADM_DEF_PLG_COMM(oParam);
+            return oTradersoom.GET_ADM_DEF_PLG_COMM(oParam);
         }
 
         public Ret_BOOL ADD_ADM_DEF_PKG_COMM(StructCRMLib.IB_PKG_COMM_ADD oPkgCommAdd)
         {
-            return oTraderSoon.ADD_ADM_DEF_PKG_COMM(oPkgCommAdd);
+            return oTradersoom.ADD_ADM_DEF_PKG_COMM(oPkgCommAdd);
         }
 
         #endregion
@@ -906,7 +895,7 @@ namespace BinaryOptionsAPI
         #region TRX_PKG
         public Ret_BOOL UPDATE_REFER_BY(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.UPDATE_REFER_BY(oParam);
+            return oTradersoom.UPDATE_REFER_BY(oParam);
         }
         #endregion
 
@@ -914,20 +903,20 @@ namespace BinaryOptionsAPI
 
         public Ret_BOOL MAKE_WITHDRAW_REQ_v2(StructCRMLib.WDRAW_REQ_ADD oWithdraw)
         {
-            return oTraderSoon.MAKE_WITHDRAW_REQ_v2(oWithdraw);
+            return oTradersoom.MAKE_WITHDRAW_REQ_v2(oWithdraw);
         }
         public List<StructCRMLib.WDRAW_REQ_GET> GET_CLNT_WITHDRAW_REQ_v2(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_CLNT_WITHDRAW_REQ_v2(oParam);
+            return oTradersoom.GET_CLNT_WITHDRAW_REQ_v2(oParam);
         }
         public StructCRMLib.WDRAW_REQ_ADM_GET_ALL GET_ADM_WDRAW_REQ_v2(StructCRMLib.ADM_USERID_FILTER oFilter)
         {
-            return oTraderSoon.GET_ADM_WDRAW_REQ_v2(oFilter);
+            return oTradersoom.GET_ADM_WDRAW_REQ_v2(oFilter);
         }
 
         public Ret_BOOL UPDATE_WDRAW_REQ_STATUS_v2(StructCRMLib.WDRAW_TRANS_STATUS Status)
         {
-            return oTraderSoon.UPDATE_WDRAW_REQ_STATUS_v2(Status);
+            return oTradersoom.UPDATE_WDRAW_REQ_STATUS_v2(Status);
         }
 
         #endregion
@@ -935,25 +924,25 @@ namespace BinaryOptionsAPI
         #region RECEIPT_BANK_SOURCE
         public Ret_BOOL ADD_ADM_DEPT_SOURCE_v2(StructCRMLib.TRX_DEPT_SOURCE_ADD oSource)
         {
-            return oTraderSoon.ADD_ADM_DEPT_SOURCE_v2(oSource);
+            return oTradersoom.ADD_ADM_DEPT_SOURCE_v2(oSource);
         }
         public StructCRMLib.TRX_DEPT_SOURCE_GET_ALL GET_DEPT_SOURCE_v2(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_DEPT_SOURCE_v2(oParam);
+            return oTradersoom.GET_DEPT_SOURCE_v2(oParam);
         }
         public Ret_BOOL DEL_ADM_DEPT_SOURCE_v2(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.DEL_ADM_DEPT_SOURCE_v2(oParam);
+            return oTradersoom.DEL_ADM_DEPT_SOURCE_v2(oParam);
         }
 
         public Ret_BOOL UPDATE_ADM_DEPT_EXCH_RATE(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.UPDATE_ADM_DEPT_EXCH_RATE(oParam);
+            return oTradersoom.UPDATE_ADM_DEPT_EXCH_RATE(oParam);
         }
 
         public Ret_BOOL ADD_DEPT_MANUAL_RECEIPT(StructCRMLib.TRX_TRANS_RECEIPT_ADD oDeptReq)
         {
-            return oTraderSoon.ADD_DEPT_MANUAL_RECEIPT(oDeptReq);
+            return oTradersoom.ADD_DEPT_MANUAL_RECEIPT(oDeptReq);
         }
 
 
@@ -962,12 +951,12 @@ namespace BinaryOptionsAPI
         #region IB_COMMISSION
         public StructCRMLib.TRX_IB_EARN_ALL_v2 GET_CLIENT_IB_COMM(StructNxLib.FILTER_INFO oFilter)
         {
-            return oTraderSoon.GET_CLIENT_IB_COMM(oFilter);
+            return oTradersoom.GET_CLIENT_IB_COMM(oFilter);
         }
 
         public StructCRMLib.TRX_IB_BY_REFER_ACCOUNT_v2 GET_CLIENT_ACCOUNT_BY_IB_COMM(StructNxLib.FILTER_INFO oFilter)
         {
-            return oTraderSoon.GET_CLIENT_ACCOUNT_BY_IB_COMM(oFilter);
+            return oTradersoom.GET_CLIENT_ACCOUNT_BY_IB_COMM(oFilter);
         }
         #endregion
 
@@ -975,51 +964,51 @@ namespace BinaryOptionsAPI
 
         public Ret_BOOL ADD_ADM_AFL_REWARD(StructCRMLib.AFL_REWARD_CFG_ADD oRwrd)
         {
-            return oTraderSoon.ADD_ADM_AFL_REWARD(oRwrd);
+            return oTradersoom.ADD_ADM_AFL_REWARD(oRwrd);
         }
 
         public List<StructCRMLib.AFL_REWARD_CFG_GET> GET_ADM_AFL_REWARD(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_ADM_AFL_REWARD(oParam);
+            return oTradersoom.GET_ADM_AFL_REWARD(oParam);
         }
 
         public Ret_BOOL DEL_AFL_REWARD(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.DEL_AFL_REWARD(oParam);
+            return oTradersoom.DEL_AFL_REWARD(oParam);
         }
 
         public List<StructCRMLib.AFL_REWARD_USER_TRG> GET_CLNT_REWARD_TRIGGER(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_CLNT_REWARD_TRIGGER(oParam);
+            return oTradersoom.GET_CLNT_REWARD_TRIGGER(oParam);
         }
 
         public StructCRMLib.AFL_REWARD_USER_GET_ALL GET_ADM_REWARD_TRIGGER_USERS(StructCRMLib.AFL_FILTER_REWRDA_TRG oParam)
         {
-            return oTraderSoon.GET_ADM_REWARD_TRIGGER_USERS(oParam);
+            return oTradersoom.GET_ADM_REWARD_TRIGGER_USERS(oParam);
         }
 
         public Ret_BOOL ADD_REWARD_TRIGGER(StructCRMLib.AFL_REWARD_USER_ADD oReward)
         {
-            return oTraderSoon.ADD_REWARD_TRIGGER(oReward);
+            return oTradersoom.ADD_REWARD_TRIGGER(oReward);
         }
         #endregion
 
         #region TRX_WALLET_TRANS
         public CMT_TRANS_RESP MAKE_TRX_WALLET_TRANS(StructCRMLib.TRX_WLT_ITC oReq)
         {
-            return oTraderSoon.MAKE_TRX_WALLET_TRANS(oReq);
+            return oTradersoom.MAKE_TRX_WALLET_TRANS(oReq);
         }
         #endregion
 
         #region IB_COMM_ADM
         public StructCRMLib.TRX_IB_ADM_EARN_ALL GET_ADM_IB_COMM_BY_RANGE(StructNxLib.FILTER_INFO oFilter)
         {
-            return oTraderSoon.GET_ADM_IB_COMM_BY_RANGE(oFilter);
+            return oTradersoom.GET_ADM_IB_COMM_BY_RANGE(oFilter);
         }
 
         public StructCRMLib.TRX_IB_ADM_PRO_EARN_DAILY_ALL GET_ADM_IB_PROFILE_COMM_BY_RANGE(StructNxLib.FILTER_INFO oFilter)
         {
-            return oTraderSoon.GET_ADM_IB_PROFILE_COMM_BY_RANGE(oFilter);
+            return oTradersoom.GET_ADM_IB_PROFILE_COMM_BY_RANGE(oFilter);
         }
 
         #endregion
@@ -1027,12 +1016,12 @@ namespace BinaryOptionsAPI
         #region ADM_ACCOUNT
         public List<StructCRMLib.TRX_PROFILE_ACCOUNT> GET_ADM_PROFILE_ACCOUNT(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_ADM_PROFILE_ACCOUNT(oParam);
+            return oTradersoom.GET_ADM_PROFILE_ACCOUNT(oParam);
         }
 
         public MT_USER_CREDENTIALS OPEN_ACCOUNT_ADM(StructCRMLib.TRX_OPEN_ACCOUNT oOpenAccount)
         {
-            return oTraderSoon.OPEN_ACCOUNT_ADM(oOpenAccount);
+            return oTradersoom.OPEN_ACCOUNT_ADM(oOpenAccount);
         }
 
 
@@ -1041,7 +1030,7 @@ namespace BinaryOptionsAPI
         #region ADM_USER_BNK
         public List<PG_MRCT_CONFIG> GET_USER_BNK_ADM(CMT_MERCHANT_INFO_REQ oReq)
         {
-            return oTraderSoon.GET_USER_BNK_ADM(oReq);
+            return oTradersoom.GET_USER_BNK_ADM(oReq);
         }
         #endregion
 
@@ -1049,7 +1038,7 @@ namespace BinaryOptionsAPI
 
         public Ret_BOOL UPDATE_USER_STAGE_ADM(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.UPDATE_USER_STAGE_ADM(oParam);
+            return oTradersoom.UPDATE_USER_STAGE_ADM(oParam);
         }
 
 
@@ -1058,7 +1047,7 @@ namespace BinaryOptionsAPI
         #region CHANGE_PWD
         public Ret_BOOL CHANGE_USER_PASSWORD_ADM(StructCRMLib.TRX_USER_PWD oUserPwd)
         {
-            return oTraderSoon.CHANGE_USER_PASSWORD_ADM(oUserPwd);
+            return oTradersoom.CHANGE_USER_PASSWORD_ADM(oUserPwd);
         }
 
 
@@ -1067,72 +1056,72 @@ namespace BinaryOptionsAPI
         #region ADM_ACCOUNT_CHANGE
         public Ret_BOOL CHANGE_CLIENT_PLAN_ADM(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.CHANGE_CLIENT_PLAN_ADM(oParam);
+            return oTradersoom.CHANGE_CLIENT_PLAN_ADM(oParam);
         }
 
         public Ret_BOOL CHANGE_ACCOUNT_LEVERAGE_ADM(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.CHANGE_ACCOUNT_LEVERAGE_ADM(oParam);
+            return oTradersoom.CHANGE_ACCOUNT_LEVERAGE_ADM(oParam);
         }
 
         #endregion
         #region ADM_STAT_DASH
         public StructCRMLib.ADM_STAT_DSH_v2 GET_ADM_STAT_DSH_v2(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_ADM_STAT_DSH_v2(oParam);
+            return oTradersoom.GET_ADM_STAT_DSH_v2(oParam);
         }
         #endregion
 
         #region SELNENIX
         public Ret_BOOL ADD_SELNENIX_RTG(StructCRMLib.SELNENIX_RTG_ADD oAdd)
         {
-            return oTraderSoon.ADD_SELNENIX_RTG(oAdd);
+            return oTradersoom.ADD_SELNENIX_RTG(oAdd);
         }
         public Ret_BOOL DEL_SELNENIX_RTG(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.DEL_SELNENIX_RTG(oParam);
+            return oTradersoom.DEL_SELNENIX_RTG(oParam);
         }
         public StructCRMLib.SELNENIX_RTG_GET GET_SELNENIX_RGT(StructCRMLib.TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_SELNENIX_RGT(oParam);
+            return oTradersoom.GET_SELNENIX_RGT(oParam);
         }
         public Ret_BOOL ADD_MQ_SYMBOL_TICK(StructCRMLib.SELNENIX_SYMBOL_TICK oTick)
         {
-            return oTraderSoon.ADD_MQ_SYMBOL_TICK(oTick);
+            return oTradersoom.ADD_MQ_SYMBOL_TICK(oTick);
         }
 
         public List<MQ_ADM_TICK> GET_ADM_RPT_CHART_TICK(StructCRMLib.SELNENIX_SYMBOL_TICK_GET oParamObj)
         {
-            return oTraderSoon.GET_ADM_RPT_CHART_TICK(oParamObj);
+            return oTradersoom.GET_ADM_RPT_CHART_TICK(oParamObj);
         }
 
         public List<MQ_ADM_OHLC> GET_ADM_RPT_CHART_OHlC(StructCRMLib.SELNENIX_SYMBOL_TICK_GET oParamObj)
         {
-            return oTraderSoon.GET_ADM_RPT_CHART_OHlC(oParamObj);
+            return oTradersoom.GET_ADM_RPT_CHART_OHlC(oParamObj);
         }
 
         public Ret_INT ADD_ADM_RPT_CHART_OHlC(StructCRMLib.ADD_MQ_ADM_OHLC oHLCObj)
         {
-            return oTraderSoon.ADD_ADM_RPT_CHART_OHlC(oHLCObj);
+            return oTradersoom.ADD_ADM_RPT_CHART_OHlC(oHLCObj);
         }
 
         public Ret_INT DEL_ADM_RPT_CHART_OHLC(StructCRMLib.DEL_MQ_ADM_OHLC oDelReq)
         {
-            return oTraderSoon.DEL_ADM_RPT_CHART_OHLC(oDelReq);
+            return oTradersoom.DEL_ADM_RPT_CHART_OHLC(oDelReq);
         }
 
         public Ret_BOOL DEL_PARTNER(TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.DEL_PARTNER(oParam);
+            return oTradersoom.DEL_PARTNER(oParam);
         }
         public List<TRX_PARTNER_GET> GET_PARTNERS(TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_PARTNERS(oParam);
+            return oTradersoom.GET_PARTNERS(oParam);
         }
 
         public Ret_BOOL ADD_PARTNER(TRX_PARTNER_ADD oAdd)
         {
-            return oTraderSoon.ADD_PARTNER(oAdd);
+            return oTradersoom.ADD_PARTNER(oAdd);
         }
 
 
@@ -1140,44 +1129,44 @@ namespace BinaryOptionsAPI
 
         public Ret_BOOL ADD_HIER_PERMIT(EXEC_ROLE_PR oExecPermit)
         {
-            return oTraderSoon.ADD_HIER_PERMIT(oExecPermit);
+            return oTradersoom.ADD_HIER_PERMIT(oExecPermit);
         }
 
         public List<EXECUTIVE_HIER_GET> GET_HIER_DEFAULT_ROLES(TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_HIER_DEFAULT_ROLES(oParam);
+            return oTradersoom.GET_HIER_DEFAULT_ROLES(oParam);
         }
 
         public TRX_PROFILE_ALL GET_ADM_PROFILES_v2(FILTER_INFO oFilter)
         {
-            return oTraderSoon.GET_ADM_PROFILES_v2(oFilter);
+            return oTradersoom.GET_ADM_PROFILES_v2(oFilter);
         }
 
         public TRX_DEPT_ADM_SOURCE_GET_ALL GET_ADM_DEPT_SOURCE_v2(TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_ADM_DEPT_SOURCE_v2(oParam);
+            return oTradersoom.GET_ADM_DEPT_SOURCE_v2(oParam);
         }
 
         public EXEC_LOGIN_RESP LOGIN_EXECUTIVE_v2(LOGIN_INFO oLogin)
         {
-            return oTraderSoon.LOGIN_EXECUTIVE_v2(oLogin);
+            return oTradersoom.LOGIN_EXECUTIVE_v2(oLogin);
         }
 
         #region SELNENIX_DYNAMIC_LEVERAGES
 
         public Ret_BOOL DEL_SELNENIX_DYNAMIC_LEVERAGE(TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.DEL_SELNENIX_DYNAMIC_LEVERAGE(oParam);
+            return oTradersoom.DEL_SELNENIX_DYNAMIC_LEVERAGE(oParam);
         }
 
         public SELNENIX_DYNAMIC_LEVERAGE_GET GET_SELNENIX_DYNAMIC_LEVERAGE(TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_SELNENIX_DYNAMIC_LEVERAGE(oParam);
+            return oTradersoom.GET_SELNENIX_DYNAMIC_LEVERAGE(oParam);
         }
 
         public Ret_BOOL ADD_SELNENIX_DYNAMIC_LEVERAGE(SELNENIX_DYNAMIC_LEVERAGE_ADD oAdd)
         {
-            return oTraderSoon.ADD_SELNENIX_DYNAMIC_LEVERAGE(oAdd);
+            return oTradersoom.ADD_SELNENIX_DYNAMIC_LEVERAGE(oAdd);
         }
 
         #endregion
@@ -1186,17 +1175,17 @@ namespace BinaryOptionsAPI
 
         public Ret_BOOL ADD_SELNENIX_DYNAMIC_SPREAD(SELNENIX_DYNAMIC_SPREAD_ADD oAdd)
         {
-            return oTraderSoon.ADD_SELNENIX_DYNAMIC_SPREAD(oAdd);
+            return oTradersoom.ADD_SELNENIX_DYNAMIC_SPREAD(oAdd);
         }
 
         public List<SELNENIX_DYNAMIC_SPREAD_GET> GET_SELNENIX_DYNAMIC_SPREAD(TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_SELNENIX_DYNAMIC_SPREAD(oParam);
+            return oTradersoom.GET_SELNENIX_DYNAMIC_SPREAD(oParam);
         }
 
         public Ret_BOOL DEL_SELNENIX_DYNAMIC_SPREAD(TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.DEL_SELNENIX_DYNAMIC_SPREAD(oParam);
+            return oTradersoom.DEL_SELNENIX_DYNAMIC_SPREAD(oParam);
         }
 
         #endregion
@@ -1205,37 +1194,37 @@ namespace BinaryOptionsAPI
 
         public TRX_STAT_DEPT_SRC_GET GET_ADM_CLNT_RECEIPT_BY_SRC(TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_ADM_CLNT_RECEIPT_BY_SRC(oParam);
+            return oTradersoom.GET_ADM_CLNT_RECEIPT_BY_SRC(oParam);
         }
 
         public TRX_STAT_PERFORM_DAILY GET_RISK_MANAGER_PERFORMER_DAILY(TRX_PERFORMER_GET oRept)
         {
-            return oTraderSoon.GET_RISK_MANAGER_PERFORMER_DAILY(oRept);
+            return oTradersoom.GET_RISK_MANAGER_PERFORMER_DAILY(oRept);
         }
 
 
         public List<TRX_STAT_PERFORMER> GET_RISK_MANAGER_PERFORMER(TRX_PERFORMER_GET oRept)
         {
-            return oTraderSoon.GET_RISK_MANAGER_PERFORMER(oRept);
+            return oTradersoom.GET_RISK_MANAGER_PERFORMER(oRept);
         }
 
         public Ret_BOOL ADD_MAILER_SMTP(StructNxLib.SMTP_INFO_v2 oInfo)
         {
-            return oTraderSoon.ADD_MAILER_SMTP(oInfo);
+            return oTradersoom.ADD_MAILER_SMTP(oInfo);
         }
 
         public StructNxLib.SMTP_INFO_v2 GET_MAILER_SMTP(TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_MAILER_SMTP(oParam);
+            return oTradersoom.GET_MAILER_SMTP(oParam);
         }
 
         public Ret_BOOL ADD_SELNENIX_SYMBOL(SELNENIX_SYMBOL_ADD oSymbol)
         {
-            return oTraderSoon.ADD_SELNENIX_SYMBOL(oSymbol);
+            return oTradersoom.ADD_SELNENIX_SYMBOL(oSymbol);
         }
         public List<SELNENIX_SYMBOL_GET> GET_SELNENIX_SYMBOLS(TRX_IN_PARAM oParam)
         {
-            return oTraderSoon.GET_SELNENIX_SYMBOLS(oParam);
+            return oTradersoom.GET_SELNENIX_SYMBOLS(oParam);
         }
         #endregion
 
