@@ -9,14 +9,11 @@ namespace CoupanNx
 {
     public class CoupanNx
     {
-        LoggerNxINI oLoggerINIObj;
-        DBConfigNxINI oDBConfigObj;
         private string connString = "";
         LoggerNxLib.LoggerNxLib oLogMsg = null;
         
         
         SqlConnection oConnection = null;
-        DateTime dtConstant = new DateTime(1970, 1, 1, 0, 0, 0);
         Hashtable ht_Coupan = new Hashtable();
       
         Hashtable ht_CoupanID = new Hashtable();
@@ -24,13 +21,10 @@ namespace CoupanNx
         {
             try
             {
-                 oLoggerINIObj = oLoggerINI ;
-                 oDBConfigObj = oDBConfig ;
                 oLogMsg = new LoggerNxLib.LoggerNxLib(oLoggerINI, oDBConfig, Logger);
                 if (oDBConfig.DataSource != null)
                 {
-                    SqlConnectionStringBuilder sb;
-                    sb = new SqlConnectionStringBuilder
+                    SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder
                     {
                         DataSource = oDBConfig.DataSource,
                         UserID = oDBConfig.UserID,
@@ -51,16 +45,16 @@ namespace CoupanNx
                 List<COUPANx_GET> oGetLst = GET_TRN_COUPAN(oGet);
                 for (int iLoop = 0; iLoop < oGetLst.Count; iLoop++)
                 {
-                    COUPANx_GET oGet1 = oGetLst[iLoop];
-                    String sCoupan = oGet1.Coupan.Coupan.ToUpper();
+                    COUPANx_GET oItem = oGetLst[iLoop];
+                    String sCoupan = oItem.Coupan.Coupan.ToUpper();
                     if (!ht_Coupan.Contains(sCoupan))
-                        ht_Coupan.Add(sCoupan, oGet1);
+                        ht_Coupan.Add(sCoupan, oItem);
                  
-                    if (!ht_CoupanID.Contains(oGet1.CoupanID))
-                        ht_CoupanID.Add(oGet1.CoupanID, oGet1);
+                    if (!ht_CoupanID.Contains(oItem.CoupanID))
+                        ht_CoupanID.Add(oItem.CoupanID, oItem);
                 }
             }
-            catch (Exception Excp)
+            catch (Exception)
             { }
         }
 
@@ -120,24 +114,21 @@ namespace CoupanNx
                         command.Parameters.Add("@MaxPf", oCoupanAdd.Coupan.MaxProfit);
                         command.Parameters.Add("@Comment", oCoupanAdd.Coupan.Comment);
                        
-                        int ID = 0;
-                        Object oRetVal = command.ExecuteScalar();
-                        ID = Convert.ToInt32(oRetVal);
+                        int ID = Convert.ToInt32(command.ExecuteScalar());
                         if (ID > 0)
                         {
-                            COUPANx_GET oGet1 = new COUPANx_GET();
-                            oGet1.Coupan = new COUPANx();
-                            oGet1.CoupanID = ID;
-                            oGet1.Coupan.Coupan = oCoupanAdd.Coupan.Coupan;
-                            oGet1.Coupan.Value = oCoupanAdd.Coupan.Value;
-                            oGet1.Coupan.Status = oCoupanAdd.Coupan.Status;
-                            oGet1.Coupan.Entry = oCoupanAdd.Coupan.Entry;
-                            DateTime dtT = Convert.ToDateTime(dtTime);
-                            oGet1.Timestamp = dtT.ToString("yyyy-MM-dd HH:mm:ss");
-                            oGet1.Coupan.Type = oCoupanAdd.Coupan.Type;
+                            COUPANx_GET oNew = new COUPANx_GET();
+                            oNew.Coupan = new COUPANx();
+                            oNew.CoupanID = ID;
+                            oNew.Coupan.Coupan = oCoupanAdd.Coupan.Coupan;
+                            oNew.Coupan.Value = oCoupanAdd.Coupan.Value;
+                            oNew.Coupan.Status = oCoupanAdd.Coupan.Status;
+                            oNew.Coupan.Entry = oCoupanAdd.Coupan.Entry;
+                            oNew.Timestamp = dtTime.ToString("yyyy-MM-dd HH:mm:ss");
+                            oNew.Coupan.Type = oCoupanAdd.Coupan.Type;
                             String sCoupan = oCoupanAdd.Coupan.Coupan.ToUpper();
                             if (!ht_Coupan.Contains(sCoupan))
-                                ht_Coupan.Add(sCoupan, oGet1);
+                                ht_Coupan.Add(sCoupan, oNew);
                             RefreshCoupan(ID);
                         }
                         oRet.Result = true;
@@ -198,20 +189,20 @@ namespace CoupanNx
                         {
                             if (!oReader.IsDBNull(0))
                             {
-                                COUPANx_GET coupanx_Get = new COUPANx_GET();
-                                coupanx_Get.Coupan = new COUPANx();
-                                coupanx_Get.CoupanID = Convert.ToInt32(oReader.GetValue(0));
-                                coupanx_Get.Coupan.Coupan = Convert.ToString(oReader.GetValue(1));
-                                coupanx_Get.Coupan.Value = Convert.ToDouble(oReader.GetValue(2));
-                                coupanx_Get.Coupan.Status = (STATUS)Convert.ToInt32(oReader.GetValue(3));
-                                coupanx_Get.Coupan.Entry = (SINGLE_MULTIPLE)Convert.ToInt32(oReader.GetValue(4));
+                                COUPANx_GET oItem = new COUPANx_GET();
+                                oItem.Coupan = new COUPANx();
+                                oItem.CoupanID = Convert.ToInt32(oReader.GetValue(0));
+                                oItem.Coupan.Coupan = Convert.ToString(oReader.GetValue(1));
+                                oItem.Coupan.Value = Convert.ToDouble(oReader.GetValue(2));
+                                oItem.Coupan.Status = (STATUS)Convert.ToInt32(oReader.GetValue(3));
+                                oItem.Coupan.Entry = (SINGLE_MULTIPLE)Convert.ToInt32(oReader.GetValue(4));
                                 DateTime dtT = Convert.ToDateTime(oReader.GetValue(5));
-                                coupanx_Get.Timestamp = dtT.ToString("yyyy-MM-dd HH:mm:ss");
-                                coupanx_Get.Coupan.Type = (PERC_VALUE)Convert.ToInt32(oReader.GetValue(6));
-                                coupanx_Get.Coupan.MinValue = Convert.ToDouble(oReader.GetValue(7));
-                                coupanx_Get.Coupan.MaxProfit = Convert.ToDouble(oReader.GetValue(8));
-                                coupanx_Get.Coupan.Comment = Convert.ToString(oReader.GetValue(9));
-                                oRet.Add(coupanx_Get);
+                                oItem.Timestamp = dtT.ToString("yyyy-MM-dd HH:mm:ss");
+                                oItem.Coupan.Type = (PERC_VALUE)Convert.ToInt32(oReader.GetValue(6));
+                                oItem.Coupan.MinValue = Convert.ToDouble(oReader.GetValue(7));
+                                oItem.Coupan.MaxProfit = Convert.ToDouble(oReader.GetValue(8));
+                                oItem.Coupan.Comment = Convert.ToString(oReader.GetValue(9));
+                                oRet.Add(oItem);
                             }
                         }
                     }
@@ -284,14 +275,13 @@ namespace CoupanNx
                 if (ht_Coupan.Contains(sCoupan))
                 {
                     COUPANx_GET oGet = (COUPANx_GET)ht_Coupan[sCoupan];
-                    int PID = 5;
                     if (oGet.Coupan.Entry == SINGLE_MULTIPLE.SINGLE)
                     {
                         lock (oGet)
                         {
-                            if ((int)oGet.Coupan.Status == PID)
+                            if (oGet.Coupan.Status == STATUS.USED)
                                 return oValidateRet;
-                            oGet.Coupan.Status = (STATUS)PID;
+                            oGet.Coupan.Status = STATUS.USED;
                         }
                     }
                     if (oGet.Coupan.Type == PERC_VALUE.PERC)
@@ -312,7 +302,7 @@ namespace CoupanNx
                         using (SqlCommand command = new SqlCommand(sSQL1, oConnection))
                         {
                             command.Parameters.Add("@CoupanID", oGet.CoupanID);
-                            command.Parameters.Add("@Status", PID);
+                            command.Parameters.Add("@Status", (int)STATUS.USED);
                             command.ExecuteNonQuery();
                         }
                     }
@@ -360,17 +350,17 @@ namespace CoupanNx
 
         public COUPANx_GET GET_TRN_COUPAN_INFO(CPUx_PARAM oGet)
         {
-            COUPANx_GET oValidateRet = new COUPANx_GET();
+            COUPANx_GET oRet = new COUPANx_GET();
             try
             {
                 if(ht_CoupanID.Contains(oGet.Reserve1))
-                    oValidateRet = (COUPANx_GET)ht_CoupanID[oGet.Reserve1];
+                    oRet = (COUPANx_GET)ht_CoupanID[oGet.Reserve1];
             }
             catch (Exception Excp)
             {
                 oLogMsg.logMsg("GET_TRN_COUPAN_INFO " + Excp.Message.ToString(), LogItemSeverity.ERROR);
             }
-            return oValidateRet;
+            return oRet;
         }
     }
 }
