@@ -1,5 +1,4 @@
 using StructNxLib;
-using STRUCT_MASTER;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

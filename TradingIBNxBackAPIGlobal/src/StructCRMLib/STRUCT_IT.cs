@@ -1,4 +1,3 @@
-using STRUCT_MASTER;
 using StructNxLib;
 using System.Runtime.Serialization;
 

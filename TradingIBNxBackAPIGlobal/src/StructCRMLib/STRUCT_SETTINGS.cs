@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using STRUCT_MASTER;
 
 namespace StructCRMLib
 {

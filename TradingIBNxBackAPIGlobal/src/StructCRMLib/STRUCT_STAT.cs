@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using StructNxLib;
-using STRUCT_MASTER;
 
 
 namespace StructCRMLib

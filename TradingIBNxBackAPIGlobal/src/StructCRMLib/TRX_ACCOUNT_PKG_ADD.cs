@@ -1,4 +1,3 @@
-using StructNxLib;
 using System.Runtime.Serialization;
 
 namespace StructCRMLib
