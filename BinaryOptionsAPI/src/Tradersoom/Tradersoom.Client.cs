@@ -7,7 +7,6 @@ using System.Net.Mail;
 using System.Security.Cryptography;
 using StructNxLib;
 using StructCRMLib;
-using STRUCT_MASTER;
 
 namespace Tradersoom
 {
@@ -233,7 +232,7 @@ namespace Tradersoom
             try
             {
                 int Rows = ExecSQL("Update tbl_User_KYC_Doc set [Status] = @Status where [Profile] = @Profile and [DocType] = @DocType", "@Status", (int)oKYC_DOC_Status.Status, "@Profile", oKYC_DOC_Status.Profile, "@DocType", oKYC_DOC_Status.DocType);
-                // The profile follows its documents: ACTIVE once all are, REJECTED with a rejected one, else PENDING
+                // The profile follows its documents: REJECTED when this one is rejected, else ACTIVE once all are, else PENDING
                 if (Rows > 0)
                     UpdateProfile(oKYC_DOC_Status.Profile, SET_KYC, "@KYC", (int)(oKYC_DOC_Status.Status == STATUS.REJECTED ? STATUS.REJECTED : Convert.ToInt32(ExecScalar("Select count(*) from tbl_User_KYC_Doc with (nolock) where [Profile] = @Profile and [Status] <> @Active",
                         "@Profile", oKYC_DOC_Status.Profile, "@Active", (int)STATUS.ACTIVE)) == 0 ? STATUS.ACTIVE : STATUS.PENDING));
@@ -496,7 +495,7 @@ namespace Tradersoom
         #endregion
 
         #region CLIENT HELPERS
-        private Ret_BOOL SET_USER_STATUS(TRX_USER_STATUS oStatus, bool bVerified)
+        private Ret_BOOL SET_USER_STATUS(TRX_USER_STATUS oStatus, bool bVerifiedOnly)
         {
             Ret_BOOL oRet = new Ret_BOOL();
             oRet.Result = false;
@@ -505,7 +504,7 @@ namespace Tradersoom
                 object oVerified = ProfileValue("[Verified]", oStatus.LoginID);
                 if (oVerified == null)
                     oRet.MSG_USER = "Profile Not Found ";
-                else if (bVerified && Convert.ToInt32(oVerified) != 1)
+                else if (bVerifiedOnly && Convert.ToInt32(oVerified) != 1)
                     oRet.MSG_USER = "Profile Not Verified ";
                 else
                     oRet = Answer(UpdateProfile(oStatus.LoginID, "[Status_Login] = @Login, " + SET_KYC, "@Login", (int)oStatus.Status_Login, "@KYC", (int)oStatus.Status_KYC) == 1, "Status Updated ", null);
@@ -517,13 +516,13 @@ namespace Tradersoom
             return oRet;
         }
 
-        private Ret_BOOL SET_USER_PASSWORD(TRX_USER_PWD oUserPwd, bool bOldPwd)
+        private Ret_BOOL SET_USER_PASSWORD(TRX_USER_PWD oUserPwd, bool bCheckOldPwd)
         {
             Ret_BOOL oRet = new Ret_BOOL();
             oRet.Result = false;
             try
             {
-                if (bOldPwd && Convert.ToString(ProfileValue("[Password]", oUserPwd.LoginID)) != oUserPwd.OldPwd)
+                if (bCheckOldPwd && Convert.ToString(ProfileValue("[Password]", oUserPwd.LoginID)) != oUserPwd.OldPwd)
                     oRet.MSG_USER = "Old Password Not Valid ";
                 else
                     oRet = Answer(UpdateProfile(oUserPwd.LoginID, "[Password] = @Password", "@Password", oUserPwd.NewPwd) == 1, "Password Changed ", "Profile Not Found ");
@@ -563,8 +562,8 @@ namespace Tradersoom
             oProfile.Country = Convert.ToString(oReader.GetValue(10));
             oProfile.State = Convert.ToString(oReader.GetValue(11));
             oProfile.ZipCode = Convert.ToString(oReader.GetValue(12));
-            oProfile.Tm_Created = new TIMESTAMP_INFO { Timestamp = Convert.ToDateTime(oReader.GetValue(13)).ToString("yyyy-MM-dd HH:mm:ss") };
-            oProfile.Tm_Updated = new TIMESTAMP_INFO { Timestamp = Convert.ToDateTime(oReader.GetValue(14)).ToString("yyyy-MM-dd HH:mm:ss") };
+            oProfile.Tm_Created = StampOf(oReader.GetValue(13));
+            oProfile.Tm_Updated = StampOf(oReader.GetValue(14));
             oProfile.ReferBy = Convert.ToInt32(oReader.GetValue(15));
             oProfile.KYC_Stage = Convert.ToInt32(oReader.GetValue(16));
             oProfile.Status_Login = (STATUS)Convert.ToInt32(oReader.GetValue(17));

@@ -5,7 +5,6 @@ using MT4Server;
 using System.Data.SqlClient;
 using StructNxLib;
 using StructCRMLib;
-using STRUCT_MASTER;
 
 namespace Tradersoom
 {
@@ -75,7 +74,7 @@ namespace Tradersoom
                 Func<IEnumerable<TradeRecord>, CLNT_STAT_CHRT> Chart = lstDay =>
                 {
                     ADM_STAT_TRADE oTrade = TradeStat(lstDay);
-                    return new CLNT_STAT_CHRT { Pl = oTrade.PL, Pr = oTrade.Pr, Ls = oTrade.Ls, Lt = oTrade.Lt, Dr = lstDay.Where(oDay => oDay.Cmd == "balance").Sum(oDay => oDay.Profit) };
+                    return new CLNT_STAT_CHRT { Pl = oTrade.PL, Pr = oTrade.Pr, Ls = oTrade.Ls, Lt = oTrade.Lt, Dr = lstDay.Where(oRecord => oRecord.Cmd == "balance").Sum(oRecord => oRecord.Profit) };
                 };
                 CLNT_STAT_CHRT oAll = Chart(lstHistory.Where(oTrade => oTrade.CloseTime >= dtFrom));
                 oRet.Lt = oAll.Lt;
@@ -109,8 +108,8 @@ namespace Tradersoom
                 DateTime dtToday = DateTime.Now.ToUniversalTime().Date, dtFrom = TimeOf(oParam.Reserve1, dtToday.AddDays(-6)).Date, dtTo = TimeOf(oParam.Reserve2, dtToday);
                 oRet.TtlUsers = CountOf("Select count(*) from tbl_User_Profile with (nolock)", DateTime.MinValue);
                 oRet.TdyUsr = CountOf("Select count(*) from tbl_User_Profile with (nolock) where [CreatedOn] >= @dtFrom", dtToday);
-                oRet.PendingUsr = CountOf("Select count(*) from tbl_User_Profile with (nolock) where [Status_KYC] = 3", DateTime.MinValue);
-                oRet.ActiveUsr = CountOf("Select count(*) from tbl_User_Profile with (nolock) where [Status_Login] = 1", DateTime.MinValue);
+                oRet.PendingUsr = CountOf("Select count(*) from tbl_User_Profile with (nolock) where [Status_KYC] = " + (int)STATUS.PENDING, DateTime.MinValue);
+                oRet.ActiveUsr = CountOf("Select count(*) from tbl_User_Profile with (nolock) where [Status_Login] = " + (int)STATUS.ACTIVE, DateTime.MinValue);
                 oRet.ttlDept_W = WalletSum(true, DateTime.MinValue, DateTime.MaxValue);
                 oRet.tdyDept_W = WalletSum(true, dtToday, DateTime.MaxValue);
                 oRet.ttlWDraw_W = WalletSum(false, DateTime.MinValue, DateTime.MaxValue);
@@ -120,7 +119,7 @@ namespace Tradersoom
                 oRet.TtlComm = IBSum("[Comm]", "tbl_IB_Earn", DateTime.MinValue, DateTime.MaxValue);
                 oRet.TdyComm = IBSum("[Comm]", "tbl_IB_Earn", dtToday, DateTime.MaxValue);
                 oRet.TdyOpen = CountOf("Select count(*) from tbl_Profile_Account with (nolock) where [CreatedOn] >= @dtFrom", dtToday);
-                oRet.TdyClose = CountOf("Select count(*) from tbl_Profile_Account with (nolock) where [sAccount] <> 1 and [UpdatedOn] >= @dtFrom", dtToday);
+                oRet.TdyClose = CountOf("Select count(*) from tbl_Profile_Account with (nolock) where [sAccount] <> " + (int)ENABLE_DISABLE.ENABLE + " and [UpdatedOn] >= @dtFrom", dtToday);
                 oRet.oLst = new TIMESTAMP_INFO { Timestamp = DateTime.Now.ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss") };
                 oRet.lstDpt_WDraw = new List<ADM_STAT_DSH_D_W>();
                 oRet.lstLot = new List<ADM_STAT_DSH_Lot>();
@@ -181,13 +180,12 @@ namespace Tradersoom
                 {
                     MQ_ROUTING_GET oRtg = new MQ_ROUTING_GET();
                     oRtg.oInfo = new SELNENIX_RTG_INFO();
-                    oRtg.dtCreated = new TIMESTAMP_INFO();
                     oRtg.RtgID = Convert.ToInt32(oReader.GetValue(0));
                     oRtg.BrokerID = Convert.ToInt32(oReader.GetValue(1));
                     oRtg.oInfo.Name = Convert.ToString(oReader.GetValue(2));
                     oRtg.oInfo.oAction = Convert.ToInt32(oReader.GetValue(3));
                     oRtg.oInfo.Value = Convert.ToInt32(oReader.GetValue(4));
-                    oRtg.dtCreated.Timestamp = Convert.ToDateTime(oReader.GetValue(5)).ToString("yyyy-MM-dd HH:mm:ss");
+                    oRtg.dtCreated = StampOf(oReader.GetValue(5));
                     oRtg.oInfo.lstSub = new List<SELNENIX_RTG_SUB_INFO>();
                     oRet.lstRTG.Add(oRtg);
                 });
@@ -351,7 +349,6 @@ namespace Tradersoom
                 {
                     SELNENIX_DYNAMIC_LEVERAGE_INFO oInfo = new SELNENIX_DYNAMIC_LEVERAGE_INFO();
                     oInfo.oLev = new SELNENIX_DYNAMIC_LEVERAGE();
-                    oInfo.dtCreated = new TIMESTAMP_INFO();
                     oInfo.DynamicID = Convert.ToInt32(oReader.GetValue(0));
                     oInfo.oLev.dtFrom = Convert.ToDateTime(oReader.GetValue(1)).ToString("yyyy-MM-dd HH:mm:ss");
                     oInfo.oLev.dtTo = Convert.ToDateTime(oReader.GetValue(2)).ToString("yyyy-MM-dd HH:mm:ss");
@@ -360,7 +357,7 @@ namespace Tradersoom
                     oInfo.oLev.Active = (ENABLE_DISABLE)Convert.ToInt32(oReader.GetValue(5));
                     oInfo.oLev.lstStr = SplitPermit(oReader.GetValue(6));
                     oInfo.oLev.CreatedBy = Convert.ToInt32(oReader.GetValue(7));
-                    oInfo.dtCreated.Timestamp = Convert.ToDateTime(oReader.GetValue(8)).ToString("yyyy-MM-dd HH:mm:ss");
+                    oInfo.dtCreated = StampOf(oReader.GetValue(8));
                     oRet.lstSELNENIX.Add(oInfo);
                 });
             }
@@ -533,10 +530,10 @@ namespace Tradersoom
                 .Select(oTrade => Tuple.Create(oAccount.Item1, oAccount.Item2, oTrade))).ToList();
         }
 
-        // Lots, profit, loss and their sum of the trades among lstTrades
-        private static ADM_STAT_TRADE TradeStat(IEnumerable<TradeRecord> lstTrades)
+        // Lots, profit, loss and their sum of the trades among lstRecord
+        private static ADM_STAT_TRADE TradeStat(IEnumerable<TradeRecord> lstRecord)
         {
-            List<TradeRecord> lstTrade = lstTrades.Where(oTrade => oTrade.Cmd != "balance").ToList();
+            List<TradeRecord> lstTrade = lstRecord.Where(oTrade => oTrade.Cmd != "balance").ToList();
             return new ADM_STAT_TRADE { Lt = Math.Round(lstTrade.Sum(oTrade => oTrade.Lots), 2), Pr = Math.Round(lstTrade.Where(oTrade => oTrade.Profit > 0).Sum(oTrade => oTrade.Profit), 2),
                 Ls = Math.Round(lstTrade.Where(oTrade => oTrade.Profit < 0).Sum(oTrade => oTrade.Profit), 2), PL = Math.Round(lstTrade.Sum(oTrade => oTrade.Profit), 2) };
         }
@@ -549,8 +546,8 @@ namespace Tradersoom
         // Approved deposit receipts (bDept) or approved withdrawal requests of the wallets between two times
         private double WalletSum(bool bDept, DateTime dtFrom, DateTime dtTo)
         {
-            return Convert.ToDouble(ExecScalar(bDept ? "Select coalesce(sum([AmountUSD]), 0) from tbl_Dept_Receipt with (nolock) where [Status] = 1 and [UpdatedOn] >= @dtFrom and [UpdatedOn] <= @dtTo"
-                : "Select coalesce(sum([Amount]), 0) from tbl_Wdraw_Req with (nolock) where [Status] = 1 and [CreatedOn] >= @dtFrom and [CreatedOn] <= @dtTo", "@dtFrom", dtFrom, "@dtTo", dtTo));
+            return Convert.ToDouble(ExecScalar(bDept ? "Select coalesce(sum([AmountUSD]), 0) from tbl_Dept_Receipt with (nolock) where [Status] = @Status and [UpdatedOn] >= @dtFrom and [UpdatedOn] <= @dtTo"
+                : "Select coalesce(sum([Amount]), 0) from tbl_Wdraw_Req with (nolock) where [Status] = @Status and [CreatedOn] >= @dtFrom and [CreatedOn] <= @dtTo", "@Status", (int)STATUS.ACTIVE, "@dtFrom", dtFrom, "@dtTo", dtTo));
         }
 
         private double IBSum(String sColumn, String sTable, DateTime dtFrom, DateTime dtTo)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using StructNxLib;
 using StructCRMLib;
-using STRUCT_MASTER;
 
 namespace Tradersoom
 {
@@ -337,7 +336,7 @@ namespace Tradersoom
                     oSource.Reserve6 = Convert.ToString(oReader.GetValue(13));
                     oSource.Reserve7 = Convert.ToString(oReader.GetValue(14));
                     oSource.CreatedBy = oGet.ExexID = Convert.ToInt32(oReader.GetValue(15));
-                    oGet.Tm = new TIMESTAMP_INFO { Timestamp = Convert.ToDateTime(oReader.GetValue(16)).ToString("yyyy-MM-dd HH:mm:ss") };
+                    oGet.Tm = StampOf(oReader.GetValue(16));
                     oGet.Name = Convert.ToString(oReader.GetValue(17));
                     oRet.lstGet.Add(oGet);
                 });
@@ -446,7 +445,7 @@ namespace Tradersoom
                 oReceipt.Receipt = Convert.ToString(oReader.GetValue(9));
                 oReceipt.Status = (STATUS)Convert.ToInt32(oReader.GetValue(10));
                 oReceipt.LedgerID = Convert.ToInt32(oReader.GetValue(11));
-                oGet.Tm = new TIMESTAMP_INFO { Timestamp = Convert.ToDateTime(oReader.GetValue(12)).ToString("yyyy-MM-dd HH:mm:ss") };
+                oGet.Tm = StampOf(oReader.GetValue(12));
                 oGet.DeptName = Convert.ToString(oReader.GetValue(13));
                 oGet.oSource = oReader.IsDBNull(14) ? CMT_DEPT_SOURCE.BANK : (CMT_DEPT_SOURCE)Convert.ToInt32(oReader.GetValue(14));
                 oGet.oUser = new TRX_USER_SNAP { UserID = oReceipt.UserID, Name = (Convert.ToString(oReader.GetValue(15)) + " " + Convert.ToString(oReader.GetValue(16))).Trim(), Email = Convert.ToString(oReader.GetValue(17)) };

@@ -446,7 +446,6 @@ namespace Tradersoom
                 {
                     TRX_PARTNER_GET oGet = new TRX_PARTNER_GET();
                     oGet.oPartner = new TRX_PARTNER_IN();
-                    oGet.oCreated = new TIMESTAMP_INFO();
                     oGet.PartnerId = Convert.ToInt32(oReader.GetValue(0));
                     oGet.oPartner.Name = Convert.ToString(oReader.GetValue(1));
                     oGet.oPartner.Email = Convert.ToString(oReader.GetValue(2));
@@ -455,7 +454,7 @@ namespace Tradersoom
                     oGet.oPartner.CommType = Convert.ToInt32(oReader.GetValue(5));
                     oGet.oPartner.CommVal = Convert.ToDouble(oReader.GetValue(6));
                     oGet.oPartner.ExecID = Convert.ToInt32(oReader.GetValue(7));
-                    oGet.oCreated.Timestamp = Convert.ToDateTime(oReader.GetValue(8)).ToString("yyyy-MM-dd HH:mm:ss");
+                    oGet.oCreated = StampOf(oReader.GetValue(8));
                     oGet.oPartner.lstGrp = new List<TRX_PARTNER_INFO>();
                     oRet.Add(oGet);
                 });

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using StructNxLib;
 using StructCRMLib;
-using STRUCT_MASTER;
 
 namespace Tradersoom
 {

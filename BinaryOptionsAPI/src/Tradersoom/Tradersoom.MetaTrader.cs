@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using StructNxLib;
 using StructCRMLib;
-using STRUCT_MASTER;
 using MT4Server;
 
 namespace Tradersoom
@@ -137,7 +136,7 @@ namespace Tradersoom
                     oAccount.sDept = (ENABLE_DISABLE)Convert.ToInt32(oReader.GetValue(6));
                     oAccount.sWDraw = (ENABLE_DISABLE)Convert.ToInt32(oReader.GetValue(7));
                     oAccount.sAccount = (ENABLE_DISABLE)Convert.ToInt32(oReader.GetValue(8));
-                    oAccount.cTm = new TIMESTAMP_INFO { Timestamp = Convert.ToDateTime(oReader.GetValue(9)).ToString("yyyy-MM-dd HH:mm:ss") };
+                    oAccount.cTm = StampOf(oReader.GetValue(9));
                     oAccount.Plan = Convert.ToString(oReader.GetValue(10));
                     oAccount.AccountType = oReader.IsDBNull(11) ? 0 : Convert.ToInt32(oReader.GetValue(11));
                     oRet.Add(oAccount);

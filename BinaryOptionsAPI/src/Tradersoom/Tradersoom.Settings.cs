@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using StructNxLib;
 using StructCRMLib;
-using STRUCT_MASTER;
 
 namespace Tradersoom
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using StructNxLib;
 using StructCRMLib;
-using STRUCT_MASTER;
 
 namespace Tradersoom
 {
@@ -126,7 +125,7 @@ namespace Tradersoom
             {
                 bool bFound = Convert.ToInt32(ExecScalar("Select count(*) from tbl_Support_Ticket with (nolock) where [TicketID] = @TicketID and (@isExec = 1 or [Profile] = @Profile)",
                     "@TicketID", oParam.TicketID, "@isExec", Convert.ToInt32(oParam.isExec), "@Profile", oParam.Profile)) == 1;
-                // the reading side reads what the other side wrote
+                // marks read the messages the other side wrote
                 if (bFound)
                     ExecSQL("Update tbl_Support_Message set [isRead] = 1 where [TicketID] = @TicketID and [isExec] <> @isExec", "@TicketID", oParam.TicketID, "@isExec", Convert.ToInt32(oParam.isExec));
                 oRet = Answer(bFound, "Messages Marked Read ", "Ticket Not Found ");
@@ -244,7 +243,7 @@ namespace Tradersoom
             oRet.Result = false;
             try
             {
-                // one mark a profile and message, on a message to that profile or to all
+                // one read mark per profile and message, and only on a message to that profile or to all
                 ExecSQL("Delete from tbl_Message_Read where [MessageID] = @MessageID and [Profile] = @Profile", "@MessageID", oParam.MessageID, "@Profile", oParam.Profile);
                 String sSQL = "Insert into tbl_Message_Read ([MessageID], [Profile]) Select m.[MessageID], p.[Profile] from tbl_Message_Center m, tbl_User_Profile p";
                 sSQL += " where m.[MessageID] = @MessageID and p.[Profile] = @Profile and m.[Profile] in (0, @Profile)";
@@ -410,7 +409,7 @@ namespace Tradersoom
                 "@TicketID", TicketID, "@isExec", Convert.ToInt32(isExec), "@UserID", UserID, "@Message", sMessage, "@dtTime", DateTime.Now.ToUniversalTime());
         }
 
-        // oParam's tickets (a client's own only; an executive's all, or of oParam.Profile) of its ticket and status, newest first;
+        // Tickets of oParam.TicketID and oParam.Status when set, newest first: a client sees its own only, an executive all or oParam.Profile's;
         // Unread: the messages of the other side that this side has not read
         private List<TKTNx_RAISE_TKT> ReadTickets(TKTNx_PARAM oParam, bool isExec)
         {

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Linq;
 using StructNxLib;
 using StructCRMLib;
-using STRUCT_MASTER;
 
 namespace Tradersoom
 {
@@ -95,7 +93,7 @@ namespace Tradersoom
 
         public List<CMT_USER_RISK_LMT> GET_USER_RISK_BY_CURR(CMT_ADM_PARAM_FILTER oFilterObj)
         {
-            return GET_USER_RISK(new CMT_ADM_PARAM_FILTER { Currency = oFilterObj.Currency ?? "" });
+            return GET_USER_RISK(new CMT_ADM_PARAM_FILTER { Currency = oFilterObj.Currency });
         }
 
         public Ret_BOOL UPDATE_USER_RISK_STATUS(CMT_PARAM_USER_STATUS oUserStatus)
