@@ -1,4 +1,4 @@
--- BinaryOptionsAPI schema: one table per table the code uses (SQLite, through stubs/SqlServer).
+-- BinaryOptionsAPI schema: the tables the code uses (SQLite, through stubs/SqlServer).
 
 CREATE TABLE tbl_Rule_Coupan (
     [BonusCID] INTEGER PRIMARY KEY,
@@ -223,7 +223,7 @@ CREATE TABLE tbl_Profile_Account (
     [UpdatedOn] DATETIME
 );
 
--- Area C: clients (profiles, one-time pins and reset codes, KYC documents, bank details)
+-- Clients: profiles, one-time pins and reset codes, KYC documents, bank details
 
 CREATE TABLE tbl_User_Profile (
     [Profile] INTEGER PRIMARY KEY,
@@ -397,7 +397,7 @@ CREATE TABLE tbl_Wdraw_Trans (
     [CreatedOn] DATETIME
 );
 
--- Area H: support tickets and their messages, the message centre and its read marks, rewards and the profiles that reached them
+-- Support tickets and their messages, the message centre and its read marks, rewards and the profiles that reached them
 
 CREATE TABLE tbl_Support_Ticket (
     [TicketID] INTEGER PRIMARY KEY,
@@ -460,7 +460,7 @@ CREATE TABLE tbl_Afl_Reward_Trg (
     [CreatedOn] DATETIME
 );
 
--- Area G: introducing brokers (sharing plans and their levels, commission plans, each IB's plan, package defaults, commissions and their sub-IB shares)
+-- Introducing brokers: sharing plans and their levels, commission plans, each IB's plan, package defaults, commissions and their sub-IB shares
 CREATE TABLE tbl_IB_Sharing (
     [SharingID] INTEGER PRIMARY KEY,
     [SharingName] NVARCHAR(100),
